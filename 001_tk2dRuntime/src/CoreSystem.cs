@@ -582,8 +582,8 @@ else{
 			else{
 		// The day count rises, and is undone when no money was earned, so only earning days count
 		// toward the sums.
-		summary.n[(Country-1)]++;
-		PlayerPrefs.SetFloat( SaveName + (Country) + "n",summary.n[(Country-1)]);
+		summary.VisitCounts[(Country-1)]++;
+		PlayerPrefs.SetFloat( SaveName + (Country) + "n",summary.VisitCounts[(Country-1)]);
 
 		if (Money > 0) {
 			summary.sumMoney[(Country-1)] += Money;
@@ -593,8 +593,8 @@ else{
 			PlayerPrefs.SetFloat( SaveName + (Country) + "sumTime" + (Country-1).ToString() , summary.sumTime[(Country-1)]);
 		}
 		else{
-			summary.n[(Country-1)]--;
-			PlayerPrefs.SetFloat( SaveName + (Country) + "n",summary.n[(Country-1)]);
+			summary.VisitCounts[(Country-1)]--;
+			PlayerPrefs.SetFloat( SaveName + (Country) + "n",summary.VisitCounts[(Country-1)]);
 		}
 
 		

@@ -4,75 +4,7 @@ using UnityEngine;
 /// Drop slot for one decor item; Pic's colour doubles as its state: black means empty, white means
 /// an item is placed, red is set elsewhere and cleared only on exit.
 /// </summary>
-public class ItemAdd : MonoBehaviour {
-	public tk2dAnimatedSprite Option;
-	public tk2dSprite Pic;
-	public bool Act;
-	public bool Act2;
-	public bool Lock;
-	public bool EQ;
-	public static int CandleNum;
-	public static int Light1Num;
-	public static int Light2Num;
-	public static int LittleCandleNum;
-	public static int PinkLampNum;
-	public static int LuckyLampNum;
-	public static int SmallTree1Num;
-	public static int SmallTree2Num;
-	public static int LuckyIvyNum;
-	public static int LuckyPineNum;
-	public static int RichTreeNum;
-	public static int MoneyTreeNum;
-	public static int RarePictureNum;
-	public static int LadyPictureNum;
-	public static int OceanArtNum;
-	public static int LuckyPictureNum;
-	public static int SunOfLuckNum;
-	public static int PictureOfRichNum;
-	public static int RockDollNum;
-	public static int WallPicture1Num;
-	public static int WallPicture2Num;
-	public static int WallPicture3Num;
-	public static int Flower1Num;
-	public static int BlueFlowerNum;
-	public static int SunFlowerNum;
-	public static int PinkRoseNum;
-	public static int WhiteRoseNum;
-	public static int LuckyRoseNum;
-	public static int LuckyVioletNum;
-	public static int MoneyFlowerNum;
-	public static int StoneDollNum;
-	public static int SimpleFirePlaceNum;
-	public static int Aquareum1Num;//圓形
-	public static int UpLight1Num;//直曲線
-	public static int UpLight2Num;//無線圈
-	public static int UpLight3Num;//S曲線
-	public static int WoodenClockNum;//木時鐘
-	public static int RingOfCandleNum;//小奶燭檯
-	public static int RichOfCandleNum;//富燭檯
-	public static int TableNum;//矮桌
-	public static int blueTableNum;//藍色矮桌
-	public static int ChairNum;//小木椅
-	public static int smallChairNum;//小椅
-	public static int WoodChairNum;//木椅
-	public static int GreenTableNum;//綠桌
-	public static int PinkTableNum;//粉色桌
-	public static int WoodCircleTableNum;//圓桌
-	public static int RedCircleTableNum;//紅圓
-	public static int GreenCircleTableNum;//綠圓
-	public static int BrowCircleTableNum;//咖圓
-	public static int BrueGrassTableNum;//藍色雕花圓桌
-	public static int chairB_WNum;//白黑圓椅
-	public static int chairBrueNum;//藍椅
-	public static int chairGreenNum;//綠椅
-	public static int chairRedNum;//粉紅椅
-	public static int chairYellowNum;//黃金圓椅
-	public static int chairSilkGoldNum;//金黃圓鼓椅
-	public static int chairSilkGreenNum;//綠鼓椅
-	public static int chairSilkRedNum;//粉紅鼓椅
-	public int MoreNumber;
-	public string Type;
-	public static int SmallTree3Num;
+public partial class ItemAdd : MonoBehaviour {
 
 	/// <summary>
 	/// MoreNumber is one shared key per save and country, not per slot, so every instance writes to

@@ -163,7 +163,7 @@ public class LoginScript : MonoBehaviour
 		}
 
 		// Country is used as an index into summary.n, so it must be within that array's bounds.
-		summary.n[CoreSystem.Country] = PlayerPrefs.GetInt(CoreSystem.SaveName+CoreSystem.Country+"n");
+		summary.VisitCounts[CoreSystem.Country] = PlayerPrefs.GetInt(CoreSystem.SaveName+CoreSystem.Country+"n");
 	}
 
 	void OnGUI ()

@@ -64,7 +64,7 @@ public class TargetScript : MonoBehaviour
     public float ResetTmr;
 
     public static bool FoodLevelUpBool = false;
-    public gold GOLDobj;
+    public GoldPickup GOLDobj;
     public bool bufferRender;
     public Renderer[] CookPIC;
 	public AudioClip CookSnd;
@@ -164,7 +164,7 @@ public class TargetScript : MonoBehaviour
                         BufferServe = false;
 
                         LevelUP();                   
-						clone = (exp)Instantiate(EXP_plus, Serve.transform.position, Quaternion.identity);
+						clone = (ExpPopup)Instantiate(EXP_plus, Serve.transform.position, Quaternion.identity);
                         clone.expPlus = 1;
 						clone.transform.position = new Vector3(Serve.transform.position.x, transform.position.y, -510);
 						Back = true;
@@ -302,7 +302,7 @@ public class TargetScript : MonoBehaviour
 
                                 LevelUP();
 
-                                clone = (exp)Instantiate(EXP_plus, Cook.transform.position, Quaternion.identity);
+                                clone = (ExpPopup)Instantiate(EXP_plus, Cook.transform.position, Quaternion.identity);
                                 clone.expPlus = 2;
                                 clone.transform.position = new Vector3(Cook.transform.position.x, transform.position.y + 64, -510);
                             }
@@ -344,7 +344,7 @@ public class TargetScript : MonoBehaviour
 
         if (CoreSystem.CKEXP[CoreSystem.Country] >= CoreSystem.NextEXP[CoreSystem.Country])
         {
-            clone = (exp)Instantiate(Level_plus, CoreSystem.bookPO.position, Quaternion.identity);
+            clone = (ExpPopup)Instantiate(Level_plus, CoreSystem.bookPO.position, Quaternion.identity);
             clone.transform.position = new Vector3(CoreSystem.bookPO.position.x, CoreSystem.bookPO.position.y + 64, -510);
 
 
@@ -380,12 +380,12 @@ public class TargetScript : MonoBehaviour
         {
             if (BufferServe)
             {
-                clone = (exp)Instantiate(Level_plus, CoreSystem.bookPO.position, Quaternion.identity);
+                clone = (ExpPopup)Instantiate(Level_plus, CoreSystem.bookPO.position, Quaternion.identity);
                 clone.transform.position = new Vector3(CoreSystem.bookPO.position.x, CoreSystem.bookPO.position.y + 64, -510);
             }
             else
             {
-                clone = (exp)Instantiate(Level_plus, CoreSystem.bookPO.position, Quaternion.identity);
+                clone = (ExpPopup)Instantiate(Level_plus, CoreSystem.bookPO.position, Quaternion.identity);
                 clone.transform.position = new Vector3(CoreSystem.bookPO.position.x, CoreSystem.bookPO.position.y + 64, -510);
             }
 
@@ -404,9 +404,9 @@ public class TargetScript : MonoBehaviour
         }
     }
 
-    public exp EXP_plus;
-    public exp Level_plus;
-    public exp clone;
+    public ExpPopup EXP_plus;
+    public ExpPopup Level_plus;
+    public ExpPopup clone;
 
     void OnTriggerStay(Collider other)
     {
@@ -459,7 +459,7 @@ public class TargetScript : MonoBehaviour
                                     LevelUP();
 
 
-                                    clone = (exp)Instantiate(EXP_plus, Cook.transform.position, Quaternion.identity);
+                                    clone = (ExpPopup)Instantiate(EXP_plus, Cook.transform.position, Quaternion.identity);
                                     clone.expPlus = 1;
                                     clone.transform.position = new Vector3(Cook.transform.position.x, transform.position.y, -510);
 

@@ -1,0 +1,70 @@
+using Example;
+using UnityEngine;
+using Xunit;
+
+namespace Tests
+{
+	public class LoginTests
+	{
+		[Fact]
+		public void CreateOpenAndLeaveASave()
+		{
+			Host host = Play.Start();
+			Assert.Equal("DATA1: NO DATA", Play.Text("Slot1"));
+			host.Run("press DATA1");
+			Assert.Contains("Box: Input Name", GUI.Shown);
+			host.Run("type Bob");
+			host.Run("click OK");
+			Assert.Equal("DATA1: Bob", Play.Text("Slot1"));
+			Assert.Equal("Bob", PlayerPrefs.GetString("Save1"));
+
+			host.Run("press DATA1");
+			Assert.Contains("Label: File Name: Bob", GUI.Shown);
+			Assert.Contains("Button: Open", GUI.Shown);
+			host.Run("click Open");
+			Assert.Equal("mainHelp1st", bufferLoad.bufferLevel);
+			Assert.Equal("Bob1", CoreSystem.SaveName);
+
+			host.Run("key Escape");
+			Assert.Equal("mainTitle", bufferLoad.bufferLevel);
+		}
+
+		[Fact]
+		public void EmptyNameMakesNoSaveAndLongNamesKeepEight()
+		{
+			Host host = Play.Start();
+			host.Run("press DATA2");
+			host.Run("click OK");
+			Assert.Equal("DATA2: NO DATA", Play.Text("Slot2"));
+			Assert.Equal("", PlayerPrefs.GetString("Save2"));
+
+			host.Run("press DATA2");
+			host.Run("type Alexandrina");
+			host.Run("click OK");
+			Assert.Equal("Alexandr", PlayerPrefs.GetString("Save2"));
+			Assert.Equal("DATA2: Alexandr", Play.Text("Slot2"));
+		}
+
+		[Fact]
+		public void DeleteAsksFirstAndFreesTheSlot()
+		{
+			Host host = Play.Start();
+			host.Run("press DATA3");
+			host.Run("type Cy");
+			host.Run("click OK");
+			host.Run("press DATA3");
+			host.Run("click Delete");
+			Assert.Contains("Box: Warning", GUI.Shown);
+			host.Run("click NO");
+			Assert.Contains("Box: Menu", GUI.Shown);
+			Assert.Equal("Cy", PlayerPrefs.GetString("Save3"));
+
+			host.Run("click Delete");
+			host.Run("click YES");
+			Assert.Equal("DATA3: NO DATA", Play.Text("Slot3"));
+			Assert.Equal("", PlayerPrefs.GetString("Save3"));
+			host.Run("press DATA3");
+			Assert.Contains("Box: Input Name", GUI.Shown);
+		}
+	}
+}
