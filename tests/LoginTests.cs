@@ -25,6 +25,7 @@ namespace Tests
 			Assert.Equal("mainHelp1st", bufferLoad.bufferLevel);
 			Assert.Equal("Bob1", CoreSystem.SaveName);
 
+			host.Run("load mainLogin");
 			host.Run("key Escape");
 			Assert.Equal("mainTitle", bufferLoad.bufferLevel);
 		}

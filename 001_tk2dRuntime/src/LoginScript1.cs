@@ -67,8 +67,8 @@ public class LoginScript1 : MonoBehaviour {
 			// scene. Empty text does nothing.
 			if (keyboard.done && keyboard.text != string.Empty)
 			{
-				LoadSave();
 				CoreSystem.SaveName = keyboard.text;
+				LoadSave();
 				bufferLoad.bufferLevel = "mainSummary";
 				Application.LoadLevel ("mainBuffer");
 			}
@@ -89,8 +89,8 @@ public class LoginScript1 : MonoBehaviour {
 		// two strings must stay identical.
 		if (SaveName[0] != "DATA" + (buffer+1) + ": NO DATA")
 		{
+			CoreSystem.SaveName = PlayerPrefs.GetString("Save" + (buffer+1));
 			LoadSave();
-			CoreSystem.SaveName = PlayerPrefs.GetString("DATA" + (buffer+1));
 		}
 		else
 		{
@@ -108,8 +108,8 @@ public class LoginScript1 : MonoBehaviour {
 		
 		if (SaveName[buffer] != "DATA" + (buffer+1) + ": NO DATA")
 		{
+			CoreSystem.SaveName = PlayerPrefs.GetString("Save" + (buffer+1));
 			LoadSave();
-			CoreSystem.SaveName = PlayerPrefs.GetString("DATA" + (buffer+1));
 		}
 		else
 		{
@@ -127,8 +127,8 @@ public class LoginScript1 : MonoBehaviour {
 
 		if (SaveName[buffer] != "DATA" + (buffer+1) + ": NO DATA")
 		{
+			CoreSystem.SaveName = PlayerPrefs.GetString("Save" + (buffer+1));
 			LoadSave();
-			CoreSystem.SaveName = PlayerPrefs.GetString("DATA" + (buffer+1));
 		}
 		else
 		{
