@@ -93,7 +93,7 @@ namespace Example
 				case "slide":
 					float[] slide = Numbers(arg);
 					GUI.slides[(int)slide[0]] = slide[1];
-					Frames(1);
+					Frames(2);
 					break;
 				case "wait":
 					Frames(Math.Max(1, (int)Math.Round(Numbers(arg)[0] / Engine.FrameTime)));

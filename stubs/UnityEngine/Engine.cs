@@ -173,7 +173,7 @@ namespace UnityEngine
 			RunDestroys();
 
 			if (pendingAsync != null && pendingAsync.progress < 0.9f)
-				pendingAsync.progress = Math.Min(0.9f, pendingAsync.progress + 0.3f);
+				pendingAsync.progress = Math.Min(0.9f, pendingAsync.progress + 0.25f);
 			else if (pendingLevel != null)
 				SwitchLevel();
 		}
