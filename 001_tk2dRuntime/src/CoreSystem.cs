@@ -624,7 +624,7 @@ else{
 
 		gem.Commit();
 
-RatingTX.text = (Rating[Country]).ToString();
+RatingTX.text = (RatingPoint[Country-1]).ToString();
 RatingTX.Commit();
 }
 
