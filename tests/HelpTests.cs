@@ -27,6 +27,8 @@ namespace Tests
 			host.Run("press MENU");
 			Assert.Equal("mainSummary", bufferLoad.bufferLevel);
 			Assert.Equal("mainBuffer", Application.loadedLevelName);
+			host.Run("wait 1");
+			Assert.Equal("mainSummary", Application.loadedLevelName);
 			host.Run("load mainHelp");
 			host.Run("press MENU");
 			Assert.Equal("mainTitle", bufferLoad.bufferLevel);

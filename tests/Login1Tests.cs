@@ -23,6 +23,8 @@ namespace Tests
 			Assert.Equal(900, CoreSystem.TotalScore);
 			Assert.Equal("mainSummary", bufferLoad.bufferLevel);
 			Assert.Equal("mainBuffer", Application.loadedLevelName);
+			host.Run("wait 1");
+			Assert.Equal("mainSummary", Application.loadedLevelName);
 
 			CoreSystem.SaveName = "";
 			PlayerPrefs.SetString("Save2", "Bo");

@@ -13,7 +13,9 @@ namespace Tests
 		{
 			PlayerPrefs.DeleteAll();
 			CoreSystem.SaveName = "";
+			CoreSystem.Country = 1;
 			var host = new Host();
+			Engine.ThrowErrors = true;
 			host.Start();
 			return host;
 		}

@@ -146,6 +146,8 @@ public class LoginScript1 : MonoBehaviour {
 
 
 		CoreSystem.Country = PlayerPrefs.GetInt(CoreSystem.SaveName + "Country");
+		// Nothing saves "Country" yet: 0 is treated as 1, as CoreSystem does.
+		if (CoreSystem.Country == 0) CoreSystem.Country = 1;
 		// Here the score is taken as stored, with no fallback for 0.
 		CoreSystem.TotalScore = PlayerPrefs.GetInt(CoreSystem.SaveName + "TotalScore");
 

@@ -22,6 +22,8 @@ namespace UnityEngine
 		internal static string pendingLevel;
 		internal static AsyncOperation pendingAsync;
 		public const float FrameTime = 1f / 60f;
+		/// <summary>Throw a script's exception instead of logging it.</summary>
+		public static bool ThrowErrors;
 
 		public static void RegisterLevel(string name, Action builder) { levels[name] = builder; }
 		public static bool HasLevel(string name) { return levels.ContainsKey(name); }
@@ -57,12 +59,18 @@ namespace UnityEngine
 			return methods[(type, name)] = found;
 		}
 
-		static object Call(Component c, string name, params object[] args)
+		internal static object Call(Component c, string name, params object[] args)
 		{
 			MethodInfo m = FindMethod(c.GetType(), name);
 			if (m == null || m.GetParameters().Length != args.Length) return null;
 			try { return m.Invoke(c, args); }
-			catch (TargetInvocationException e) { ExceptionDispatchInfo.Capture(e.InnerException).Throw(); return null; }
+			catch (TargetInvocationException e)
+			{
+				// As Unity: the exception is logged and the game goes on (tests ask for it to be thrown).
+				if (ThrowErrors) ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+				Debug.LogError(c.GetType().Name + "." + name + ": " + e.InnerException);
+				return null;
+			}
 		}
 
 		static IEnumerable<MonoBehaviour> Scripts(GameObject go)

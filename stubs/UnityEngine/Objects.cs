@@ -113,11 +113,7 @@ namespace UnityEngine
 		/// <summary>Calls the named method, whatever its access, on every script of this object.</summary>
 		public void SendMessage(string methodName)
 		{
-			foreach (Component c in components.ToArray())
-			{
-				MethodInfo m = Engine.FindMethod(c.GetType(), methodName);
-				if (m != null && m.GetParameters().Length == 0) m.Invoke(c, null);
-			}
+			foreach (Component c in components.ToArray()) Engine.Call(c, methodName);
 		}
 
 		public Renderer renderer { get { return GetComponent<Renderer>(); } }
