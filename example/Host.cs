@@ -78,6 +78,7 @@ namespace Example
 					if (target == null) return "no object " + arg + "\n";
 					Camera cam = Find<Camera>(null);
 					Input.mousePosition = cam ? cam.WorldToScreenPoint(target.transform.position) : target.transform.position;
+					Frames(1); // the pointer arrives over it, then goes down
 					Input.mouseButton = true;
 					Frames(1);
 					break;

@@ -17,9 +17,7 @@ public class BuyControl : MonoBehaviour
 		// Reads all 60 slot IDs, including slots 0 and 1, which Buy never writes.
 		for (i = 0; i < 60; i++)
 		{
-			// These slot keys are built from SaveName alone, without the country part that Key
-			// adds.
-			Status.ItemID[i] = PlayerPrefs.GetInt(CoreSystem.SaveName + "Item" + i.ToString());
+			Status.ItemID[i] = PlayerPrefs.GetInt(Key("Item" + i.ToString()));
 		}
 	}
 
@@ -111,6 +109,10 @@ public class BuyControl : MonoBehaviour
 			// or a count only, so they never take an owned-item slot.
 			if (CoreSystem.bufferSelectShop != "Item10" && CoreSystem.bufferSelectShop != "Item8" && CoreSystem.bufferID != 3)
 			{
+				// The item's points are kept under its sprite id, where ItemAdd reads them on placing.
+				PlayerPrefs.SetInt(CoreSystem.SaveName + CoreSystem.bufferID + "_RP", CoreSystem.bufferRP);
+				PlayerPrefs.SetInt(CoreSystem.SaveName + CoreSystem.bufferID + "_LP", CoreSystem.bufferLP);
+				PlayerPrefs.SetInt(CoreSystem.SaveName + CoreSystem.bufferID + "_RC", CoreSystem.bufferRC);
 				// Slots 0 and 1 are skipped, so owned items only go into slots 2 to 59. The first
 				// empty slot (0), or a slot already holding this ID, takes the item, so buying an
 				// owned ID again does not fill a second slot.

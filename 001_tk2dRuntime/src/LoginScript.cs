@@ -327,7 +327,7 @@ public class LoginScript : MonoBehaviour
 					PlayerPrefs.DeleteKey (CoreSystem.SaveName+i+"StoneDollNum");
 					PlayerPrefs.DeleteKey (CoreSystem.SaveName+i+"SimpleFirePlaceNum");
 					PlayerPrefs.DeleteKey (CoreSystem.SaveName+i+"Aquareum1Num");
-					PlayerPrefs.DeleteKey (CoreSystem.SaveName+i+"UpLight1Numm");
+					PlayerPrefs.DeleteKey (CoreSystem.SaveName+i+"UpLight1Num");
 					PlayerPrefs.DeleteKey (CoreSystem.SaveName+i+"UpLight2Num");
 					PlayerPrefs.DeleteKey (CoreSystem.SaveName+i+"UpLight3Num");
 					PlayerPrefs.DeleteKey (CoreSystem.SaveName+i+"WoodenClockNum");
@@ -360,7 +360,10 @@ public class LoginScript : MonoBehaviour
 
 				for (i = 2; i < 60 ; i ++)
 				{
-					PlayerPrefs.DeleteKey (CoreSystem.SaveName+"Item" + i);
+					for (k = 1; k < 99; k++)
+					{
+						PlayerPrefs.DeleteKey (CoreSystem.SaveName+k+"Item" + i);
+					}
 				}
 				
 				for (i = 1; i < 11; i++)
