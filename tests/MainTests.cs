@@ -19,6 +19,8 @@ namespace Tests
 			CoreSystem.Manage = manage;
 			CoreSystem.OpenFoodLvUP = CoreSystem.JungButton = false;
 			Control.DontStart = Control.OpenButton = Control.Sel = false;
+			foreach (Array queue in new Array[] { CustomerRequest.Q_set, CustomerRequest.StartOrder, CustomerRequest.Restart, TargetScript.Fin })
+				Array.Clear(queue);
 			save?.Invoke();
 			host.Run("load main");
 			return host;

@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// The customers' shared queue: Q_set[t] holds t while table t takes its order.
+/// The customers' shared queue: Q_set[t] holds t while table t takes its order. Each customer
+/// orders from its own table when the queue reaches it.
 /// </summary>
 public class CustomerRequest : MonoBehaviour {
 	public static int[] Q_set = new int[10];
@@ -9,4 +10,33 @@ public class CustomerRequest : MonoBehaviour {
 	public static bool[] StartOrder = new bool[10];
 	public static bool ServeNow;
 	public static float ratio = 1;
+
+	public TargetScript Table;
+	public int i;
+
+	void Start () {
+		// The statics outlive the level, so each day's queue starts again at table 0 with no order.
+		Q_set[Table.Set] = 0;
+		StartOrder[Table.Set] = false;
+	}
+
+	void Update () {
+		// The last table wraps to table 0 with Restart: its customer orders again.
+		if (Restart[Table.Set]) {
+			Restart[Table.Set] = false;
+			StartOrder[Table.Set] = false;
+			TargetScript.Order[Table.Set] = true;
+		}
+
+		// Orders one of the FoodLv unlocked recipes: FoodData[food, 0..FoodMax-1] are its ingredients.
+		if (Q_set[Table.Set] == Table.Set && !StartOrder[Table.Set]) {
+			int food = Random.Range(0, CoreSystem.FoodLv[CoreSystem.Country]);
+			Table.FoodTarget = food;
+			Table.MaxFood = CoreSystem.FoodMax[food];
+			for (i = 0; i < Table.MaxFood; i++) {
+				Table.TARGET_[i] = CoreSystem.FoodData[food, i];
+			}
+			StartOrder[Table.Set] = true;
+		}
+	}
 }

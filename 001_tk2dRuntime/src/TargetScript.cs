@@ -208,6 +208,7 @@ public class TargetScript : MonoBehaviour
                             Dice3.renderer.enabled = true;
                             ServeTmr = UnityEngine.Time.time;
                             BufferServe = true;
+                            Instantiate(GOLDobj, Table.position, Quaternion.identity);
                             CoreSystem.SVEXP[CoreSystem.Country]++;
                             PlayerPrefs.SetFloat(CoreSystem.SaveName + CoreSystem.Country + "SVEXP", CoreSystem.SVEXP[CoreSystem.Country]);
                             LevelUP();
@@ -231,11 +232,14 @@ public class TargetScript : MonoBehaviour
                                 ServePO2.localScale = new Vector3(-1f, 1f, 1f);
                                 ServePO2.Translate(transform.right * CustomerRequest.ratio * -(4f + CoreSystem.SVLv[CoreSystem.Country] / 45f));
                                 // Back home after serving frees this table's slot by setting it to
-                                // -1.
+                                // -1, and marks the table to clean.
                                 if (ServePO2.position.x <= -17.63974f)
                                 {
                                     ServePO2.position = new Vector3(-17.63974f, ServePO2.position.y, ServePO2.position.z);
                                     CustomerRequest.Q_set[Set] = -1;
+                                    Control.JungPO = Table;
+                                    Control.JungNum = Set;
+                                    CoreSystem.JungButton = true;
                                 }
                             }
                         }
@@ -339,8 +343,7 @@ public class TargetScript : MonoBehaviour
     /// </summary>
     private void LevelUP()
     {
-        // Stores bufferNextEXP under the bufferNextSVEXP key.
-        PlayerPrefs.SetFloat(CoreSystem.SaveName + CoreSystem.Country + "bufferNextSVEXP", CoreSystem.bufferNextEXP[CoreSystem.Country]);
+        PlayerPrefs.SetFloat(CoreSystem.SaveName + CoreSystem.Country + "bufferNextEXP", CoreSystem.bufferNextEXP[CoreSystem.Country]);
 
         if (CoreSystem.CKEXP[CoreSystem.Country] >= CoreSystem.NextEXP[CoreSystem.Country])
         {

@@ -12,7 +12,8 @@ namespace Example
 
 	/// <summary>
 	/// The level main. Starts run in creation order, so Control and the tables (TargetScript) come
-	/// before CoreSystem, which loads the save over what they set.
+	/// before CoreSystem, which loads the save over what they set. Decor mode reuses the item bar
+	/// (ItemTemplates), the select icon's child (SelectItem) and one item group per country (ItemGroup).
 	/// </summary>
 	public static class MainLevel
 	{
@@ -106,6 +107,7 @@ namespace Example
 
 		public static tk2dAnimatedSprite Cook;
 		public static Transform SelectIcon;
+		public static tk2dSprite SelectItem;
 		public static GameObject[] BoxIcons = new GameObject[4];
 
 		/// <summary>The chef, the four ingredient boxes with their icons, the select icon.</summary>
@@ -117,6 +119,14 @@ namespace Example
 			pan.Target = Cook;
 			pan.ME = Anim("Pan", People, null, 80, 110, Clip("wait", People, "pan"), Clip("cooking", People, "panFry", "panFry2"));
 			CookPIC = new Renderer[] { idle.renderer };
+
+			// The select icon (tag "target") follows the pointer with the picked ingredient; its child (tag "targetItem") carries a decor item.
+			tk2dSprite select = Levels.Sprite("SelectIcon", Kitchen, "blank", null, 1000, 0);
+			select.tag = "target";
+			select.gameObject.AddComponent<Collider>();
+			SelectIcon = Control.SelectICON = select.transform;
+			SelectItem = Levels.Sprite("SelectItem", Kitchen, "blank", SelectIcon);
+			SelectItem.tag = "targetItem";
 
 			string[] boxes = { "VegBox", "openVegbox", "vegetableClose", "MeatBox", "openMeatBox", "vegDryClose",
 				"SeasonBox", "openSeasonBox", "dryClose", "ToolBox", "openToolBox", "dryClose" };
@@ -137,16 +147,16 @@ namespace Example
 			Control.VegBox = sprites[0]; Control.MeatBox = sprites[1]; Control.SeasoningBox = sprites[2]; Control.ToolBox = sprites[3];
 			Control.VegBoxIcon = BoxIcons[0]; Control.MeatBoxIcon = BoxIcons[1]; Control.SeasoningBoxIcon = BoxIcons[2]; Control.ToolBoxIcon = BoxIcons[3];
 
-			tk2dSprite select = Levels.Sprite("SelectIcon", Kitchen, "blank", null, 1000, 0);
-			select.tag = "target";
-			select.gameObject.AddComponent<Collider>();
-			SelectIcon = Control.SelectICON = select.transform;
+			Off(Levels.Sprite("CookingEffect", UI, "smoke", null, 60, 150)).gameObject.AddComponent<foodEff>();
 		}
 
-		/// <summary>An ingredient icon under a box's icon object.</summary>
+		/// <summary>An ingredient icon under a box's icon object: pressing it picks the ingredient up.</summary>
 		static void Ingredient(int k, Transform box, float x)
 		{
-			Levels.Sprite("ing" + k, Kitchen, "ing" + k, box, x, 0);
+			tk2dButton b = Levels.Button("ing" + k, null, "Pick", box, x, 0);
+			b.gameObject.AddComponent<tk2dSprite>().collection = Kitchen;
+			b.GetComponent<tk2dSprite>().spriteId = Kitchen.GetSpriteIdByName("ing" + k);
+			b.gameObject.AddComponent<PickIcon>().SelectICON = SelectIcon.GetComponent<tk2dSprite>();
 		}
 
 		public static Renderer[] CookPIC;
@@ -158,12 +168,16 @@ namespace Example
 			customers = new tk2dAnimatedSprite[Tables];
 			var customerObjs = new GameObject[Tables];
 			AudioSource sound = Levels.Audio(Levels.Obj("KitchenSound"));
-			tk2dSpriteCollectionData dish = Room;
+			ExpPopup exp = Popup("ExpPlus", false), levelUp = Popup("LevelPlus", true);
+			GoldPickup gold = Levels.Sprite("Gold", UI, "gold").gameObject.AddComponent<GoldPickup>();
+			Levels.Audio(gold.gameObject);
+			gold.Clip = new AudioClip("coin");
+			Engine.MakePrefab(gold.gameObject);
 			Func<string, Transform, float, float, tk2dAnimatedSprite> Dish = (name, parent, x, y) =>
 			{
 				var clips = new tk2dSpriteAnimationClip[Foods - 2];
-				for (int f = 0; f < clips.Length; f++) clips[f] = Clip("Food" + f, dish, "food" + f);
-				return Off(Anim(name, dish, parent, x, y, clips));
+				for (int f = 0; f < clips.Length; f++) clips[f] = Clip("Food" + f, Room, "food" + f);
+				return Off(Anim(name, Room, parent, x, y, clips));
 			};
 			for (int i = 0; i < Tables; i++)
 			{
@@ -177,6 +191,10 @@ namespace Example
 				TargetScript t = Off(Levels.Sprite("Order" + i, Kitchen, "blank", null, x, y + 40)).gameObject.AddComponent<TargetScript>();
 				t.gameObject.AddComponent<Collider>();
 				t.Set = i;
+				customers[i].gameObject.AddComponent<CustomerRequest>().Table = t;
+				t.EXP_plus = exp;
+				t.Level_plus = levelUp;
+				t.GOLDobj = gold;
 				t.Table = tables[i].transform;
 				t.Custom = customers[i];
 				t.Cook = Cook;
@@ -197,6 +215,24 @@ namespace Example
 				t.Dice3 = Dish("DishOnTable" + i, tables[i].transform, 0, 10);
 			}
 			Control.Customer = customerObjs;
+		}
+
+		/// <summary>The "+1" pop-up, or the "LevelUP !!" one that slides the chef's panel to x 240 and back to 400, the server's to 80 and back to -80.</summary>
+		static ExpPopup Popup(string name, bool levelUp)
+		{
+			ExpPopup p = Levels.Obj(name).AddComponent<ExpPopup>();
+			p.MainText = Levels.Text(name + "Text", p.transform);
+			p.Shadow = Levels.Text(name + "Shadow", p.transform, 1, -1);
+			if (levelUp)
+			{
+				p.levelup = true;
+				p.ChefLimit = 240; p.ChefLimit2 = 400;
+				p.ServeLimit = 80; p.ServeLimit2 = -80;
+				p.EffectSource = Levels.Audio(p.gameObject);
+				p.Clip = new AudioClip("levelup");
+			}
+			Engine.MakePrefab(p.gameObject);
+			return p;
 		}
 
 		/// <summary>The top bar (exit, open, items, status), gold, gems, rating, time pips, bars, the status and item menus.</summary>
