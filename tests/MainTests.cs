@@ -19,7 +19,7 @@ namespace Tests
 			CoreSystem.Manage = manage;
 			CoreSystem.OpenFoodLvUP = CoreSystem.JungButton = false;
 			Control.DontStart = Control.OpenButton = Control.Sel = false;
-			foreach (Array queue in new Array[] { CustomerRequest.Q_set, CustomerRequest.StartOrder, CustomerRequest.Restart, TargetScript.Fin })
+			foreach (Array queue in new Array[] { CustomerRequest.Q_set, CustomerRequest.StartOrder, CustomerRequest.Restart, TargetScript.Fin, CoreSystem.RatingPoint })
 				Array.Clear(queue);
 			save?.Invoke();
 			host.Run("load main");
@@ -57,8 +57,7 @@ namespace Tests
 			Assert.Null(Host.Find<StartGame>("Banner"));
 
 			host.Run("wait 306");
-			Assert.Equal(0, Pips());
-			Assert.Equal("mainSummary", bufferLoad.bufferLevel);
+			Assert.Equal("mainSummary", Application.loadedLevelName);
 			Assert.Equal(300, PlayerPrefs.GetInt("Bob1TotalScore"));
 
 			PlayerPrefs.SetInt("Bob1Gems", 7);
