@@ -14,12 +14,6 @@ public class CustomerRequest : MonoBehaviour {
 	public TargetScript Table;
 	public int i;
 
-	void Start () {
-		// The statics outlive the level, so each day's queue starts again at table 0 with no order.
-		Q_set[Table.Set] = 0;
-		StartOrder[Table.Set] = false;
-	}
-
 	void Update () {
 		// The last table wraps to table 0 with Restart: its customer orders again.
 		if (Restart[Table.Set]) {

@@ -118,9 +118,10 @@ public class summary : MonoBehaviour {
 		{
 			sumMoney[LoopIndex]=PlayerPrefs.GetFloat(CoreSystem.SaveName+((LoopIndex+1).ToString())+"sumMoney"+LoopIndex.ToString());
 			sumTime[LoopIndex]=PlayerPrefs.GetFloat(CoreSystem.SaveName+((LoopIndex+1).ToString())+"sumTime"+LoopIndex.ToString());
-				// Area LoopIndex rates country LoopIndex+1. Only SVLv is cast after scaling: SVLv 3
-				// and Lv 4 give 35 before LP, RC, RP and Happy. Above 1 gives rating 1, above 100
-				// gives 2, above 200 gives 3. A total of 1 or less leaves the rating unchanged.
+				// Area LoopIndex rates country LoopIndex+1.
+				// Only SVLv is cast after scaling. For example, SVLv 3 and Lv 4 give 35 before LP,
+				// RC, RP and Happy are added. Above 1 gives rating 1, above 100 gives 2 and above
+				// 200 gives 3. A total of 1 or less leaves the rating unchanged.
 				int a=(int)(CoreSystem.SVLv[LoopIndex+1]*5)+(CoreSystem.Lv[LoopIndex+1]*5)+CoreSystem.LP[LoopIndex+1]+CoreSystem.RC[LoopIndex+1]+(CoreSystem.RP[LoopIndex+1]+CoreSystem.Happy[LoopIndex+1]);
 				if (a>1){CoreSystem.RatingPoint[LoopIndex]=1;}
 				if (a>100){CoreSystem.RatingPoint[LoopIndex]=2;}
