@@ -21,10 +21,9 @@ namespace UnityEngine
 		public float volume = 1;
 		public AudioClip clip;
 		public bool loop;
-		public bool isPlaying;
 
-		public void Play() { isPlaying = true; if (clip) Played.Add(clip.name + (loop ? " (loop)" : "")); }
-		public void Stop() { isPlaying = false; }
+		public void Play() { if (clip) Played.Add(clip.name + (loop ? " (loop)" : "")); }
+		public void Stop() { }
 		public void PlayOneShot(AudioClip sound) { if (sound) Played.Add(sound.name); }
 	}
 
@@ -48,11 +47,10 @@ namespace UnityEngine
 	{
 		public bool enabled = true;
 		public Vector3 size = new Vector3(32, 32, 1);
-		public Vector3 center;
 
 		internal bool Overlaps(Collider other)
 		{
-			Vector3 a = transform.position + center, b = other.transform.position + other.center;
+			Vector3 a = transform.position, b = other.transform.position;
 			return Mathf.Abs(a.x - b.x) * 2 < size.x + other.size.x && Mathf.Abs(a.y - b.y) * 2 < size.y + other.size.y;
 		}
 	}

@@ -38,6 +38,7 @@ namespace UnityEngine
 			Time.time = 0; Time.deltaTime = 0; Time.timeScale = 1;
 			Input.Reset(); GUI.Reset(); AudioSource.Played.Clear();
 			TouchScreenKeyboard.current = null;
+			Random.Reseed();
 		}
 
 		internal static void Register(GameObject go) { Objects.Add(go); }

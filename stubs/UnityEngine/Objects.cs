@@ -119,7 +119,6 @@ namespace UnityEngine
 		public Renderer renderer { get { return GetComponent<Renderer>(); } }
 		public AudioSource audio { get { return GetComponent<AudioSource>(); } }
 		public GUITexture guiTexture { get { return GetComponent<GUITexture>(); } }
-		public Collider collider { get { return GetComponent<Collider>(); } }
 	}
 
 	public class Component : Object
@@ -132,7 +131,6 @@ namespace UnityEngine
 		public Renderer renderer { get { return owner.renderer; } }
 		public AudioSource audio { get { return owner.audio; } }
 		public GUITexture guiTexture { get { return owner.guiTexture; } }
-		public Collider collider { get { return owner.collider; } }
 		public T GetComponent<T>() where T : Component { return owner.GetComponent<T>(); }
 		public void SendMessage(string methodName) { owner.SendMessage(methodName); }
 	}
@@ -182,8 +180,6 @@ namespace UnityEngine
 			}
 		}
 		public Transform root { get { return parentTransform == null ? this : parentTransform.root; } }
-		public int childCount { get { return children.Count; } }
-		public Transform GetChild(int index) { return children[index]; }
 		public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
 
 		/// <summary>World position: a child moves with its parent (rotation and scale leave it alone).</summary>

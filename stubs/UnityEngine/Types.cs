@@ -14,10 +14,7 @@ namespace UnityEngine
 		public static Vector3 up { get { return new Vector3(0, 1, 0); } }
 		public static Vector3 operator +(Vector3 a, Vector3 b) { return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z); }
 		public static Vector3 operator -(Vector3 a, Vector3 b) { return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z); }
-		public static Vector3 operator -(Vector3 a) { return new Vector3(-a.x, -a.y, -a.z); }
 		public static Vector3 operator *(Vector3 a, float d) { return new Vector3(a.x * d, a.y * d, a.z * d); }
-		public static Vector3 operator *(float d, Vector3 a) { return a * d; }
-		public static Vector3 operator /(Vector3 a, float d) { return new Vector3(a.x / d, a.y / d, a.z / d); }
 		public static bool operator ==(Vector3 a, Vector3 b) { return a.x == b.x && a.y == b.y && a.z == b.z; }
 		public static bool operator !=(Vector3 a, Vector3 b) { return !(a == b); }
 		public override bool Equals(object o) { return o is Vector3 v && v == this; }
@@ -29,7 +26,6 @@ namespace UnityEngine
 	{
 		public float x, y;
 		public Vector2(float x, float y) { this.x = x; this.y = y; }
-		public static implicit operator Vector3(Vector2 v) { return new Vector3(v.x, v.y, 0); }
 	}
 
 	public struct Quaternion
@@ -69,7 +65,8 @@ namespace UnityEngine
 	public static class Random
 	{
 		/// <summary>Fixed seed, so a run replays the same way.</summary>
-		public static System.Random source = new System.Random(0);
+		static System.Random source = new System.Random(0);
+		internal static void Reseed() { source = new System.Random(0); }
 		public static int Range(int min, int max) { return max <= min ? min : source.Next(min, max); }
 		public static float Range(float min, float max) { return min + (float)source.NextDouble() * (max - min); }
 	}
