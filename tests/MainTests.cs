@@ -112,7 +112,8 @@ namespace Tests
 		{
 			Host host = Open(save: () => { PlayerPrefs.SetInt("Bob11Lv", 2); PlayerPrefs.SetFloat("Bob11SVLv", 3); PlayerPrefs.SetFloat("Bob11CKEXP", 7); });
 			host.Run("press Status");
-			Assert.Equal(new[] { "2", "3", "7", "25" }, new[] { "StatusLv", "StatusSP", "StatusEXP", "StatusPoint" }.Select(Play.Text));
+			// 15 + 10, plus the decor slots' base for two tables: RP 4, LP 2, RC 2.
+			Assert.Equal(new[] { "2", "3", "7", "33" }, new[] { "StatusLv", "StatusSP", "StatusEXP", "StatusPoint" }.Select(Play.Text));
 			// Every save owns the table (sprite 1) and the wooden chair (9): slots 0 and 1, 65 apart.
 			Assert.Equal(65, Obj("chairWood").transform.localPosition.x - Obj("table").transform.localPosition.x);
 			Assert.True(Obj("table").renderer.enabled);
@@ -121,7 +122,7 @@ namespace Tests
 			Assert.Equal(0, PlayerPrefs.GetInt("Bob11Point"));
 			CoreSystem.Money = 10;
 			host.Run("load main");
-			Assert.Equal(25, PlayerPrefs.GetInt("Bob11Point"));
+			Assert.Equal(33, PlayerPrefs.GetInt("Bob11Point"));
 
 			CoreSystem.Manage = true;
 			host.Run("load main");

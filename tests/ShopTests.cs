@@ -18,6 +18,7 @@ namespace Tests
 			return host;
 		}
 
+		static int Id(string sprite) { return MainLevel.Kitchen.GetSpriteIdByName(sprite); }
 		static float ListY() { return Host.Find<TouchFoodMove2>("List").transform.position.y; }
 
 		[Fact]
@@ -29,8 +30,8 @@ namespace Tests
 			host.Run("press Yes");
 			Assert.Equal("200$", Play.Text("Money"));
 			Assert.Equal("x1", Play.Text("Tree1Num"));
-			Assert.Equal(12, PlayerPrefs.GetInt("Bob11Item2"));
-			Assert.Equal(2, PlayerPrefs.GetInt("Bob112_RP"));
+			Assert.Equal(Id("smalltree"), PlayerPrefs.GetInt("Bob11Item2"));
+			Assert.Equal(2, PlayerPrefs.GetInt("Bob1" + Id("smalltree") + "_RP"));
 			host.Run("press Picture");
 			host.Run("press Yes");
 			Assert.Equal("X3", Play.Text("Gems"));
@@ -88,8 +89,8 @@ namespace Tests
 			host.Run("load mainShop");
 			host.Run("press Picture");
 			host.Run("press Yes");
-			Assert.Equal(12, PlayerPrefs.GetInt("Bob11Item2"));
-			Assert.Equal(20, PlayerPrefs.GetInt("Bob11Item3"));
+			Assert.Equal(Id("smalltree"), PlayerPrefs.GetInt("Bob11Item2"));
+			Assert.Equal(Id("bigPIC1"), PlayerPrefs.GetInt("Bob11Item3"));
 		}
 
 		[Fact]

@@ -74,6 +74,7 @@ public partial class ItemAdd : MonoBehaviour {
 		RedCircleTableNum = PlayerPrefs.GetInt(CoreSystem.SaveName+CoreSystem.Country+"RedCircleTableNum");
 		GreenCircleTableNum = PlayerPrefs.GetInt(CoreSystem.SaveName+CoreSystem.Country+"GreenCircleTableNum");
 		BrowCircleTableNum = PlayerPrefs.GetInt(CoreSystem.SaveName+CoreSystem.Country+"BrowCircleTableNum");
+		GreenGrassTableNum = PlayerPrefs.GetInt(CoreSystem.SaveName+CoreSystem.Country+"GreenGrassTableNum");
 		BrueGrassTableNum = PlayerPrefs.GetInt(CoreSystem.SaveName+CoreSystem.Country+"BrueGrassTableNum");
 		chairB_WNum = PlayerPrefs.GetInt(CoreSystem.SaveName+CoreSystem.Country+"chairB_WNum");
 		chairBrueNum = PlayerPrefs.GetInt(CoreSystem.SaveName+CoreSystem.Country+"chairBrueNum");

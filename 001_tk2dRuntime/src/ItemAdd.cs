@@ -272,23 +272,28 @@ public partial class ItemAdd : MonoBehaviour
     public int MoreNumber = 0;
 
     public bool SaveNow = false;
+    static ItemAdd Opening;
 
     void Start()
     {
-        // Each slot's Start zeroes the current country's RP, RC and LP and rebuilds them, so
-        // whichever slot starts last decides the base values; bonuses added by slots that started
-        // earlier are lost.
-        CoreSystem.RP[CoreSystem.Country] = 0;
-        CoreSystem.RC[CoreSystem.Country] = 0;
-        CoreSystem.LP[CoreSystem.Country] = 0;
-
-        // Base scores come from the table limit alone: each table adds 2 to RP and 1 each to LP
-        // and RC. With MaxTable at 3 the base is RP 6, LP 3, RC 3.
-        for (int i = 0; i < CoreSystem.MaxTable[CoreSystem.Country]; ++i)
+        // Only the first slot to start in an opening (Opening is gone once the level is left)
+        // zeroes the current country's RP, RC and LP and adds the base; every slot then adds its
+        // own saved item's bonus below.
+        if (!Opening)
         {
-            CoreSystem.RP[CoreSystem.Country] += 2;
-            ++CoreSystem.LP[CoreSystem.Country];
-            ++CoreSystem.RC[CoreSystem.Country];
+            Opening = this;
+            CoreSystem.RP[CoreSystem.Country] = 0;
+            CoreSystem.RC[CoreSystem.Country] = 0;
+            CoreSystem.LP[CoreSystem.Country] = 0;
+
+            // Base scores come from the table limit alone: each table adds 2 to RP and 1 each to LP
+            // and RC. With MaxTable at 3 the base is RP 6, LP 3, RC 3.
+            for (int i = 0; i < CoreSystem.MaxTable[CoreSystem.Country]; ++i)
+            {
+                CoreSystem.RP[CoreSystem.Country] += 2;
+                ++CoreSystem.LP[CoreSystem.Country];
+                ++CoreSystem.RC[CoreSystem.Country];
+            }
         }
 
         // The slot starts locked, hidden and tinted black; only the restore and default branches

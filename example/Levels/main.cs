@@ -19,7 +19,8 @@ namespace Example
 	{
 		public const int Tables = 6, Countries = 12, Foods = 14, Ingredients = 42, Slots = 60;
 
-		/// <summary>Select icon, bubbles, ingredient icons and item templates: 0 "blank", decor items 1 to 60 ("table" 1, "chairWood" 9), then ingredient k at IngradientID[k].</summary>
+		/// <summary>Select icon, bubbles, ingredient icons and item templates: 0 "blank", decor items 1 to 60 ("table" 1, the shop's
+		/// broom 3, never owned, "chairWood" 9), then ingredient k at IngradientID[k], then "refresh" (the removal icon).</summary>
 		public static readonly tk2dSpriteCollectionData Kitchen = Levels.Collection(KitchenNames());
 		/// <summary>Dishes 0 to 13, rooms (AreaID) 14 to 25, the outside (BG_EX) 26 to 28.</summary>
 		static readonly tk2dSpriteCollectionData Room = Levels.Collection(Names("food", 0, Foods, "room", 1, Countries, "street", 1, 3));
@@ -32,15 +33,16 @@ namespace Example
 
 		static string[] KitchenNames()
 		{
-			string[] decor = ("table chair smalltree smalltree2 smalltree3 flower flower2 flower3 chairWood flower4 flower5 flower6 flower7 Flower9 " +
+			string[] decor = ("table chair broom smalltree smalltree2 smalltree3 flower flower2 chairWood flower3 flower4 flower5 flower6 flower7 Flower9 " +
 				"light candle2 Candle0 Candle3 bigCandle Light2 Light3 simplelight classicLamp towping clock doll glass Aqurium wallpicture " +
 				"wallArtPicture bigPIC1 bigPIC2 bigPIC3 bigPIC4 bigPIC5 bigPIC6 LuckyTree HighLuckyTree HighMoneyTree moneyTree blueTable " +
 				"GreenTable PinkTable WoodCircleTable RedCircleTable GreenCircleTable BrowCircleTable BlueGrassTable GreenGrassTable chairB_W " +
-				"chairBlue chairGreen chairRed chairYellow chairSilkGold chairSilkGreen chairSilkRed item58 item59 item60").Split(' ');
-			string[] names = new string[1 + Slots + Ingredients];
+				"chairBlue chairGreen chairRed chairYellow chairSilkGold chairSilkGreen chairSilkRed item59 item60").Split(' ');
+			string[] names = new string[2 + Slots + Ingredients];
 			names[0] = "blank";
 			decor.CopyTo(names, 1);
 			for (int k = 0; k < Ingredients; k++) names[1 + Slots + k] = "ing" + k;
+			names[1 + Slots + Ingredients] = "refresh";
 			return names;
 		}
 
@@ -88,6 +90,32 @@ namespace Example
 			BuildItemBar(status);
 			BuildCore(room, street, doors, tables, customers);
 			BuildPanels();
+			BuildDecor();
+		}
+
+		/// <summary>Decor slots (ItemAdd) in each country's item group, one of each type, named by type and country ("treeSpot1",
+		/// the placement's save key); the table and chair slots start with the default "table" and "chairWood". The stock labels
+		/// of the shop's decor items sit under their templates.</summary>
+		static void BuildDecor()
+		{
+			string[] types = { "tree", "flower", "light", "picture", "table", "chair" };
+			Func<string, string, tk2dTextMesh> Stock = (name, item) => Levels.Text(name, ItemTemplates[Kitchen.GetSpriteIdByName(item) - 1].transform, 0, -20);
+			tk2dTextMesh tree = Stock("SmallTree1Num", "smalltree"), lamp = Stock("PinkLampNum", "Light2"), picture = Stock("RarePictureNum", "bigPIC1");
+			for (int c = 0; c < Countries; c++)
+				for (int t = 0; t < types.Length; t++)
+				{
+					ItemAdd a = Levels.Sprite(types[t] + "Spot" + (c + 1), Kitchen, t == 4 ? "table" : t == 5 ? "chairWood" : "blank",
+						ItemGroup[c].transform, 30 + t * 50, 170).gameObject.AddComponent<ItemAdd>();
+					a.gameObject.AddComponent<Collider>();
+					a.Pic = a.GetComponent<tk2dSprite>();
+					a.Sel = SelectIcon.GetComponent<tk2dSprite>();
+					a.Type = types[t];
+					a.isTableNum = t == 4 ? 1 : -1;
+					a.isChairNum = t == 5 ? 1 : -1;
+					a.SmallTree1NumTx = t == 0 ? tree : null;
+					a.PinkLampNumTx = t == 2 ? lamp : null;
+					a.RarePictureNumTx = t == 3 ? picture : null;
+				}
 		}
 
 		static void BuildRoom(out tk2dSprite room, out tk2dSprite street, out tk2dAnimatedSprite[] doors)
@@ -127,6 +155,7 @@ namespace Example
 			SelectIcon = Control.SelectICON = select.transform;
 			SelectItem = Levels.Sprite("SelectItem", Kitchen, "blank", SelectIcon);
 			SelectItem.tag = "targetItem";
+			SelectItem.gameObject.AddComponent<Collider>();
 
 			string[] boxes = { "VegBox", "openVegbox", "vegetableClose", "MeatBox", "openMeatBox", "vegDryClose",
 				"SeasonBox", "openSeasonBox", "dryClose", "ToolBox", "openToolBox", "dryClose" };
@@ -142,7 +171,7 @@ namespace Example
 				a.clipId = a.spriteId = Box.GetSpriteIdByName(boxes[b * 3 + 2]);
 				BoxIcons[b] = Levels.Obj(boxes[b * 3] + "Icon", null, 0, 90);
 				for (int k = firstIngredient[b]; k < firstIngredient[b + 1]; k++)
-					Ingredient(k, BoxIcons[b].transform, 20 + (k - firstIngredient[b]) * 26);
+					Pickable("ing" + k, BoxIcons[b].transform, 20 + (k - firstIngredient[b]) * 26);
 			}
 			Control.VegBox = sprites[0]; Control.MeatBox = sprites[1]; Control.SeasoningBox = sprites[2]; Control.ToolBox = sprites[3];
 			Control.VegBoxIcon = BoxIcons[0]; Control.MeatBoxIcon = BoxIcons[1]; Control.SeasoningBoxIcon = BoxIcons[2]; Control.ToolBoxIcon = BoxIcons[3];
@@ -150,13 +179,24 @@ namespace Example
 			Off(Levels.Sprite("CookingEffect", UI, "smoke", null, 60, 150)).gameObject.AddComponent<foodEff>();
 		}
 
-		/// <summary>An ingredient icon under a box's icon object: pressing it picks the ingredient up.</summary>
-		static void Ingredient(int k, Transform box, float x)
+		/// <summary>An icon showing the Kitchen sprite of its name (an ingredient, a decor item, "refresh"): pressing it picks it up with its type.</summary>
+		static tk2dSprite Pickable(string name, Transform parent, float x, string type = "")
 		{
-			tk2dButton b = Levels.Button("ing" + k, null, "Pick", box, x, 0);
-			b.gameObject.AddComponent<tk2dSprite>().collection = Kitchen;
-			b.GetComponent<tk2dSprite>().spriteId = Kitchen.GetSpriteIdByName("ing" + k);
-			b.gameObject.AddComponent<PickIcon>().SelectICON = SelectIcon.GetComponent<tk2dSprite>();
+			tk2dButton b = Levels.Button(name, null, "Pick", parent, x, 0);
+			tk2dSprite s = b.gameObject.AddComponent<tk2dSprite>();
+			s.collection = Kitchen;
+			s.spriteId = Kitchen.GetSpriteIdByName(name);
+			PickIcon p = b.gameObject.AddComponent<PickIcon>();
+			p.SelectICON = SelectIcon.GetComponent<tk2dSprite>();
+			p.Type = type;
+			return s;
+		}
+
+		/// <summary>The decor type of an item (a slot takes the items of its type).</summary>
+		static string DecorType(string n)
+		{
+			return n.Contains("able") ? "table" : n.StartsWith("chair") ? "chair" : n.Contains("ree") ? "tree" : n.Contains("lower") ? "flower"
+				: n.Contains("ight") || n.Contains("andle") || n.Contains("Lamp") ? "light" : "picture";
 		}
 
 		public static Renderer[] CookPIC;
@@ -280,7 +320,8 @@ namespace Example
 		public static tk2dSprite[] Food;
 		public static tk2dSprite[] ItemTemplates;
 
-		/// <summary>The item bar (shown in decor mode): 60 slots and 60 templates (decor sprites 1 to 60) on a list that scrolls.</summary>
+		/// <summary>The item bar (shown in decor mode): 60 slots and 60 pickable templates (decor sprites 1 to 60, each of its decor
+		/// type) on a list that scrolls, and the refresh icon (removal).</summary>
 		static void BuildItemBar(Status status)
 		{
 			GameObject bar = Control.ItemBar = status.ItemBar = Hidden(Levels.Obj("ItemBar", null, 0, 40));
@@ -290,8 +331,9 @@ namespace Example
 			for (int i = 0; i < Slots; i++)
 			{
 				status.ItemPO[i] = Levels.Obj("Slot" + i, list).transform;
-				ItemTemplates[i] = Levels.Sprite(Kitchen.spriteNames[i + 1], Kitchen, Kitchen.spriteNames[i + 1], list);
+				ItemTemplates[i] = Pickable(Kitchen.spriteNames[i + 1], list, 0, DecorType(Kitchen.spriteNames[i + 1]));
 			}
+			Pickable("refresh", bar.transform, 300, "refresh");
 			TouchFoodMove move = list.gameObject.AddComponent<TouchFoodMove>();
 			move.isItem = move.ThisIsItem = true;
 			move.Cam = Cam;

@@ -4,15 +4,15 @@ namespace Example
 {
 	public static partial class Levels
 	{
-		// name, shop name, price (coins above 0, gems below 0), decor sprite id, RP, LP, RC, stock key
-		static readonly (string name, string shop, int price, int id, int rp, int lp, int rc, string stock)[] shopItems =
+		// name, shop name, price (coins above 0, gems below 0), decor sprite (its id in MainLevel.Kitchen), RP, LP, RC, stock key
+		static readonly (string name, string shop, int price, string sprite, int rp, int lp, int rc, string stock)[] shopItems =
 		{
-			("Tree1", "Item0_1", 100, 12, 2, 1, 0, "SmallTree1Num"),
-			("Picture", "Item1_3", -2, 20, 3, 0, 2, "RarePictureNum"),
-			("Lamp", "Item4_3", 250, 15, 0, 4, 1, "PinkLampNum"),
-			("Broom", "Item2_1", 50, 3, 0, 0, 0, "Broom"),
-			("Table", "Item8", 100, 1, 0, 0, 0, null),
-			("GemPack", "Item10", 50, 0, 0, 0, 0, null),
+			("Tree1", "Item0_1", 100, "smalltree", 2, 1, 0, "SmallTree1Num"),
+			("Picture", "Item1_3", -2, "bigPIC1", 3, 0, 2, "RarePictureNum"),
+			("Lamp", "Item4_3", 250, "Light2", 0, 4, 1, "PinkLampNum"),
+			("Broom", "Item2_1", 50, "broom", 0, 0, 0, "Broom"),
+			("Table", "Item8", 100, "table", 0, 0, 0, null),
+			("GemPack", "Item10", 50, "blank", 0, 0, 0, null),
 		};
 
 		/// <summary>The shop: balances, a scrolling list of items with stock labels, the buy and
@@ -43,7 +43,7 @@ namespace Example
 				price.text = it.price > 0 ? it.price + "$" : -it.price + " gems";
 				price.Commit();
 				ShopItem item = b.gameObject.AddComponent<ShopItem>();
-				(item.ShopName, item.Price, item.ID, item.RP, item.LP, item.RC, item.Shop) = (it.shop, it.price, it.id, it.rp, it.lp, it.rc, shop);
+				(item.ShopName, item.Price, item.ID, item.RP, item.LP, item.RC, item.Shop) = (it.shop, it.price, MainLevel.Kitchen.GetSpriteIdByName(it.sprite), it.rp, it.lp, it.rc, shop);
 				if (it.stock != null) Text(it.name + "Num", b.transform, 40, 0).gameObject.AddComponent<ItemNum>().SaveName = it.stock;
 				list.ItemLow = b.transform;
 			}
