@@ -145,7 +145,7 @@ namespace Example
 				tk2dButton button = go.GetComponent<tk2dButton>();
 				if (visible && text != null && text.shownText != "") s.AppendLine("text " + go.name + ": " + text.shownText);
 				if (visible && sprite != null) s.AppendLine("sprite " + go.name + ": " + sprite.spriteName + (sprite.color != Color.white ? " " + sprite.color : ""));
-				if (button != null && button.enabled) buttons.Add(go.name);
+				if (button != null && button.enabled && (go.renderer == null || visible)) buttons.Add(go.name);
 			}
 			if (buttons.Count > 0) s.AppendLine("buttons: " + string.Join(", ", buttons));
 			foreach (string control in GUI.Shown) s.AppendLine("gui " + control);
