@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using Example;
 using UnityEngine;
@@ -18,12 +19,27 @@ namespace Tests
 			return host;
 		}
 
-		static void Drop(Host host, string box, string ingredient)
+		static void Drop(Host host, string box, string ingredient, string order = "Order0")
 		{
-			host.Run("press " + box);
+			if (Host.Find<tk2dButton>(ingredient) == null) host.Run("press " + box);
 			host.Run("press " + ingredient);
-			host.Run("drag Order0");
+			host.Run("drag " + order);
 			host.Run("release");
+		}
+
+		/// <summary>Drops what the order's bubble asks for, from its box, each time the bubble shows, until the dish is done.</summary>
+		static void Cook(Host host, string order)
+		{
+			string[] boxes = { "VegBox", "MeatBox", "SeasonBox", "ToolBox" };
+			int[] firstIngredient = { 0, 11, 22, 32 };
+			TargetScript table = Obj(order).GetComponent<TargetScript>();
+			for (int n = 0; n == 0 || n < table.MaxFood; n++)
+			{
+				for (int wait = 0; wait < 100 && !table.renderer.enabled; wait++) host.Run("wait 0.1");
+				int id = int.Parse(Sprite(order).Substring(3));
+				Drop(host, boxes[Array.FindLastIndex(firstIngredient, f => f <= id)], Sprite(order), order);
+				for (int wait = 0; wait < 100 && table.renderer.enabled; wait++) host.Run("wait 0.1");
+			}
 		}
 
 		[Fact]
@@ -62,6 +78,18 @@ namespace Tests
 			Assert.Equal(Obj("Table0").transform.position.x, cleaner.transform.position.x);
 			host.Run("wait 3");
 			Assert.False(cleaner);
+		}
+
+		[Fact]
+		public void EachTableServesItsNextCustomer()
+		{
+			Host host = Serve();
+			foreach (string order in new[] { "Order0", "Order1", "Order0", "Order1", "Order0" })
+				Cook(host, order);
+			host.Run("wait 6");
+			// The fifth dish is recipe 1, which the food level-up unlocked.
+			Assert.Equal(1, Obj("Order0").GetComponent<TargetScript>().FoodTarget);
+			Assert.Equal(75, CoreSystem.Money);
 		}
 
 		[Fact]
