@@ -35,6 +35,15 @@ namespace Tests
 			Assert.Equal(3, CoreSystem.Country);
 			host.Run("done");
 			Assert.Equal("mainLogin1", Application.loadedLevelName);
+
+			// After an empty finish, a free slot raises the keyboard again.
+			CoreSystem.SaveName = "";
+			host.Run("load mainLogin1");
+			host.Run("done");
+			host.Run("press DATA3");
+			host.Run("type Cy");
+			host.Run("done");
+			Assert.Equal("Cy", CoreSystem.SaveName);
 		}
 	}
 }

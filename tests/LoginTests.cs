@@ -25,6 +25,17 @@ namespace Tests
 			Assert.Equal("mainHelp1st", bufferLoad.bufferLevel);
 			Assert.Equal("Bob1", CoreSystem.SaveName);
 
+			// A day worth 15, then the gold spent to 0 in the shop: the slot shows the points and opens as played.
+			CoreSystem.Money = 15;
+			host.Run("load mainSummary");
+			host.Run("wait 1");
+			host.Run("load mainLogin");
+			Assert.Equal("DATA1: Bob(315pt.)", Play.Text("Slot1"));
+			PlayerPrefs.SetInt("Bob1TotalScore", 0);
+			host.Run("press DATA1");
+			host.Run("click Open");
+			Assert.Equal("mainSummary", bufferLoad.bufferLevel);
+
 			host.Run("load mainLogin");
 			host.Run("key Escape");
 			Assert.Equal("mainTitle", bufferLoad.bufferLevel);

@@ -227,6 +227,7 @@ public class summary : MonoBehaviour {
 				// These saves repeat on every tick once Money is zero.
 				PlayerPrefs.SetInt(CoreSystem.SaveName+CoreSystem.Country+"YourScore",CoreSystem.YourScore[CoreSystem.Country]);
 				PlayerPrefs.SetInt(CoreSystem.SaveName+"TotalScore",CoreSystem.TotalScore);
+				PlayerPrefs.SetString(CoreSystem.SaveName+"sum",CoreSystem.TotalScore.ToString());
 				BarObj.SetActiveRecursively(true);
 			
 			}

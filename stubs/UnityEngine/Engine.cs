@@ -154,6 +154,8 @@ namespace UnityEngine
 		{
 			Time.deltaTime = FrameTime * Time.timeScale;
 			Time.time += Time.deltaTime;
+			// A keyboard made active again since the last frame is shown: it is no longer done.
+			if (TouchScreenKeyboard.current != null && TouchScreenKeyboard.current.active) TouchScreenKeyboard.current.done = false;
 
 			// Start, once, before the first Update (in creation order; a Start may activate more).
 			bool any = true;
