@@ -44,6 +44,13 @@ namespace Example
 				case "press":
 					tk2dButton button = Find<tk2dButton>(arg);
 					if (button == null) return "no button " + arg + "\n";
+					if (!OnScreen(button.gameObject)) return arg + " is not on screen\n";
+					// A tap: the pointer comes to the button, goes down and up; then the button sends its message.
+					Input.mousePosition = ScreenPoint(button.gameObject);
+					Frames(1);
+					Input.mouseButton = true;
+					Frames(1);
+					Input.mouseButton = false;
 					if (!button.Press()) output.AppendLine(arg + " is disabled");
 					Frames(1);
 					break;
@@ -76,8 +83,7 @@ namespace Example
 				case "drag":
 					GameObject target = Engine.Objects.FirstOrDefault(g => g.name == arg && g.activeInHierarchy);
 					if (target == null) return "no object " + arg + "\n";
-					Camera cam = Find<Camera>(null);
-					Input.mousePosition = cam ? cam.WorldToScreenPoint(target.transform.position) : target.transform.position;
+					Input.mousePosition = ScreenPoint(target);
 					Frames(1); // the pointer arrives over it, then goes down
 					Input.mouseButton = true;
 					Frames(1);
@@ -123,6 +129,19 @@ namespace Example
 			return text.Split(' ', StringSplitOptions.RemoveEmptyEntries).Select(s => float.Parse(s, CultureInfo.InvariantCulture)).ToArray();
 		}
 
+		/// <summary>Where the object is on the screen.</summary>
+		static Vector3 ScreenPoint(GameObject go)
+		{
+			Camera cam = Find<Camera>(null);
+			return cam ? cam.WorldToScreenPoint(go.transform.position) : go.transform.position;
+		}
+
+		static bool OnScreen(GameObject go)
+		{
+			Vector3 p = ScreenPoint(go);
+			return p.x >= 0 && p.x <= Screen.width && p.y >= 0 && p.y <= Screen.height;
+		}
+
 		/// <summary>The first component of type T on an active object with that name (any name when null).</summary>
 		public static T Find<T>(string name) where T : Component
 		{
@@ -145,7 +164,7 @@ namespace Example
 				tk2dButton button = go.GetComponent<tk2dButton>();
 				if (visible && text != null && text.shownText != "") s.AppendLine("text " + go.name + ": " + text.shownText);
 				if (visible && sprite != null) s.AppendLine("sprite " + go.name + ": " + sprite.spriteName + (sprite.color != Color.white ? " " + sprite.color : ""));
-				if (button != null && button.enabled && (go.renderer == null || visible)) buttons.Add(go.name);
+				if (button != null && button.enabled && (go.renderer == null || visible) && OnScreen(go)) buttons.Add(go.name);
 			}
 			if (buttons.Count > 0) s.AppendLine("buttons: " + string.Join(", ", buttons));
 			foreach (string control in GUI.Shown) s.AppendLine("gui " + control);

@@ -5,10 +5,10 @@ using static Tests.MainTests;
 
 namespace Tests
 {
-	/// <summary>Decor mode in main on a save (Bob1, country 1, two tables: base RP 4) that bought a tree with RP 5.</summary>
+	/// <summary>Decor mode in main on a save (Bob1, country 1, two tables: base RP 4) that bought a tree with RP 5 and a picture.</summary>
 	public class DecorTests
 	{
-		static readonly int Tree = MainLevel.Kitchen.GetSpriteIdByName("smalltree");
+		static readonly int Tree = MainLevel.Kitchen.GetSpriteIdByName("smalltree"), Picture = MainLevel.Kitchen.GetSpriteIdByName("bigPIC1");
 
 		/// <summary>The tree is on the item bar, and in stock or already placed in the tree slot.</summary>
 		static Host Decor(bool placed)
@@ -18,6 +18,8 @@ namespace Tests
 				PlayerPrefs.SetInt("Bob11Item2", Tree);
 				PlayerPrefs.SetInt("Bob1" + Tree + "_RP", 5);
 				PlayerPrefs.SetInt(placed ? "Bob11treeSpot1" : "Bob11SmallTree1Num", placed ? Tree : 1);
+				PlayerPrefs.SetInt("Bob11Item3", Picture);
+				PlayerPrefs.SetInt("Bob11RarePictureNum", 1);
 			});
 		}
 
@@ -49,12 +51,19 @@ namespace Tests
 			ItemAdd.GreenGrassTableNum = 2; // another save's count, read over on opening
 			Host host = Decor(true);
 			Assert.Equal((0, 9), (ItemAdd.GreenGrassTableNum, CoreSystem.RP[1]));
+			host.Run("press bigPIC1");
+			host.Run("drag pictureSpot1");
+			host.Run("release");
+			// The refresh icon is tapped away from the picture just placed: only the tree goes.
 			host.Run("press refresh");
 			host.Run("drag treeSpot1");
 			host.Run("release");
 			Assert.False(Obj("treeSpot1").renderer.enabled);
+			Assert.True(Obj("pictureSpot1").renderer.enabled);
 			Assert.Equal((1, 4), (ItemAdd.SmallTree1Num, CoreSystem.RP[1]));
 			Assert.Equal(0, PlayerPrefs.GetInt("Bob11treeSpot1"));
+			host.Run("press smalltree");
+			Assert.False(Obj("treeSpot1").renderer.enabled);
 		}
 	}
 }

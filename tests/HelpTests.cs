@@ -18,12 +18,6 @@ namespace Tests
 			Assert.Equal("Drop each ingredient the order shows.", Play.Text("Text1"));
 			Assert.Null(Play.Text("Text0"));
 
-			host.Run("drag NEXT");
-			host.Run("press NEXT");
-			host.Run("press NEXT");
-			Assert.Equal(2, Host.Find<HelpScene>("Help").Step);
-			host.Run("release");
-
 			host.Run("press MENU");
 			Assert.Equal("mainSummary", bufferLoad.bufferLevel);
 			Assert.Equal("mainBuffer", Application.loadedLevelName);

@@ -41,16 +41,17 @@ namespace Tests
 			host.Run("press Table");
 			host.Run("press Yes");
 			Assert.Equal(3, CoreSystem.MaxTable[1]);
-			host.Run("press GemPack");
-			host.Run("press Yes");
-			Assert.Equal("0$", Play.Text("Money"));
-			Assert.Equal("X4", Play.Text("Gems"));
+			Assert.Contains("GemPack is not on screen", host.Run("press GemPack"));
 
 			float y = ListY();
 			host.Run("drag Lamp");
 			host.Run("mouse 160 270");
 			host.Run("release");
 			Assert.Equal(y + 50, ListY());
+			host.Run("press GemPack");
+			host.Run("press Yes");
+			Assert.Equal("0$", Play.Text("Money"));
+			Assert.Equal("X4", Play.Text("Gems"));
 			host.Run("press Tree1");
 			host.Run("drag Lamp");
 			host.Run("mouse 160 100");

@@ -180,9 +180,9 @@ namespace Example
 		}
 
 		/// <summary>An icon showing the Kitchen sprite of its name (an ingredient, a decor item, "refresh"): pressing it picks it up with its type.</summary>
-		static tk2dSprite Pickable(string name, Transform parent, float x, string type = "")
+		static tk2dSprite Pickable(string name, Transform parent, float x, string type = "", float y = 0)
 		{
-			tk2dButton b = Levels.Button(name, null, "Pick", parent, x, 0);
+			tk2dButton b = Levels.Button(name, null, "Pick", parent, x, y);
 			tk2dSprite s = b.gameObject.AddComponent<tk2dSprite>();
 			s.collection = Kitchen;
 			s.spriteId = Kitchen.GetSpriteIdByName(name);
@@ -333,7 +333,7 @@ namespace Example
 				status.ItemPO[i] = Levels.Obj("Slot" + i, list).transform;
 				ItemTemplates[i] = Pickable(Kitchen.spriteNames[i + 1], list, 0, DecorType(Kitchen.spriteNames[i + 1]));
 			}
-			Pickable("refresh", bar.transform, 300, "refresh");
+			Pickable("refresh", bar.transform, 300, "refresh", 60); // above the bar's row, where no owned item goes
 			TouchFoodMove move = list.gameObject.AddComponent<TouchFoodMove>();
 			move.isItem = move.ThisIsItem = true;
 			move.Cam = Cam;
