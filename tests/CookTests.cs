@@ -33,7 +33,7 @@ namespace Tests
 			string[] boxes = { "VegBox", "MeatBox", "SeasonBox", "ToolBox" };
 			int[] firstIngredient = { 0, 11, 22, 32 };
 			TargetScript table = Obj(order).GetComponent<TargetScript>();
-			for (int n = 0; n == 0 || n < table.MaxFood; n++)
+			for (int n = 0; n < table.MaxFood; n++)
 			{
 				for (int wait = 0; wait < 100 && !table.renderer.enabled; wait++) host.Run("wait 0.1");
 				int id = int.Parse(Sprite(order).Substring(3));
