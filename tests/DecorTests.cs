@@ -40,6 +40,7 @@ namespace Tests
 			host.Run("release");
 			Assert.Equal((0, 9), (ItemAdd.SmallTree1Num, CoreSystem.RP[1]));
 			Assert.Equal(Tree, PlayerPrefs.GetInt("Bob11treeSpot1"));
+			Assert.Equal(1, PlayerPrefs.GetInt("Bob11treeSpot1Power"));
 
 			host.Run("load main");
 			Assert.Equal(("smalltree", Color.white, 9), (Sprite("treeSpot1"), Tint("treeSpot1"), CoreSystem.RP[1]));
@@ -64,6 +65,25 @@ namespace Tests
 			Assert.Equal(0, PlayerPrefs.GetInt("Bob11treeSpot1"));
 			host.Run("press smalltree");
 			Assert.False(Obj("treeSpot1").renderer.enabled);
+		}
+
+		[Fact]
+		public void RefreshTakesAnAquariumBackWithItsPoints()
+		{
+			int aquarium = MainLevel.Kitchen.GetSpriteIdByName("Aqurium");
+			Host host = Open(true, () =>
+			{
+				PlayerPrefs.SetInt("Bob11pictureSpot1", aquarium);
+				PlayerPrefs.SetInt("Bob1" + aquarium + "_RP", 3);
+			});
+			Assert.Equal(7, CoreSystem.RP[1]);
+			host.Run("press refresh");
+			host.Run("drag pictureSpot1");
+			host.Run("release");
+			Assert.False(Obj("pictureSpot1").renderer.enabled);
+			Assert.Equal((1, 4), (ItemAdd.Aquareum1Num, CoreSystem.RP[1]));
+			host.Run("load main");
+			Assert.Equal((1, 4), (ItemAdd.Aquareum1Num, CoreSystem.RP[1]));
 		}
 	}
 }

@@ -13,10 +13,12 @@ namespace Tests
 			Assert.Equal("DATA1: NO DATA", Play.Text("Slot1"));
 			host.Run("press DATA1");
 			Assert.Contains("Box: Input Name", GUI.Shown);
+			Assert.Equal("DATA3 is disabled\n", host.Run("press DATA3"));
 			host.Run("type Bob");
 			host.Run("click OK");
 			Assert.Equal("DATA1: Bob", Play.Text("Slot1"));
 			Assert.Equal("Bob", PlayerPrefs.GetString("Save1"));
+			Assert.Equal("Bob1", CoreSystem.SaveName);
 
 			host.Run("press DATA1");
 			Assert.Contains("Label: File Name: Bob", GUI.Shown);

@@ -65,6 +65,11 @@ namespace Tests
 			host.Run("load main");
 			Assert.Equal("7", Play.Text("Gems"));
 			Assert.True(Obj("Table2").active);
+			// Gems and gold spent to 0 stay 0.
+			PlayerPrefs.SetInt("Bob1Gems", 0);
+			PlayerPrefs.SetInt("Bob1TotalScore", 0);
+			host.Run("load main");
+			Assert.Equal((0, 0), (CoreSystem.Gems, CoreSystem.TotalScore));
 		}
 
 		[Fact]
@@ -75,6 +80,11 @@ namespace Tests
 			host.Run("press VegBox");
 			Assert.Equal("vegetableOpen", Sprite("VegBox"));
 			Assert.True(Obj("ing0").active);
+			host.Run("wait 0.5");
+			host.Run("press VegBox");
+			Assert.Equal("vegetableClose", Sprite("VegBox"));
+			host.Run("wait 0.5");
+			host.Run("press VegBox");
 			host.Run("wait 0.5");
 			host.Run("press MeatBox");
 			Assert.Equal(4, Obj("MeatBox").GetComponent<tk2dAnimatedSprite>().clipId);

@@ -55,6 +55,8 @@ namespace Tests
 				Assert.Equal(go[1], bufferLoad.bufferLevel);
 				Assert.Equal(go[0] == "shop", CoreSystem.Manage);
 			}
+			EndOfDay(0, 10000, () => PlayerPrefs.SetInt("Gems", 0));
+			Assert.Equal(":0", Play.Text("Gems"));
 		}
 
 		[Fact]
@@ -72,6 +74,8 @@ namespace Tests
 			Assert.Equal(20, CoreSystem.BonusScore);
 			Assert.Equal(340, CoreSystem.TotalScore);
 			Assert.True(Host.Find<tk2dSprite>("Pass").renderer.enabled);
+			// Fail showed when the bonus ran out before the money had reached the aim.
+			Assert.False(Host.Find<tk2dSprite>("Fail").renderer.enabled);
 		}
 
 		[Fact]
@@ -82,12 +86,19 @@ namespace Tests
 				PlayerPrefs.SetFloat("1n", 2);
 				PlayerPrefs.SetFloat("1sumMoney0", 500);
 				PlayerPrefs.SetFloat("1sumTime0", 100);
+				// Country 2, played once before.
+				PlayerPrefs.SetInt("MaxArea", 2);
+				PlayerPrefs.SetFloat("2n", 1);
+				PlayerPrefs.SetFloat("2sumMoney1", 200);
+				PlayerPrefs.SetFloat("2sumTime1", 100);
 			});
 			// Chef level 1 and serve level 1 give 10 points: rating 1, the value CoreSystem's RatingTX shows.
 			Assert.Equal(1, CoreSystem.RatingPoint[CoreSystem.Country - 1]);
 			Assert.Equal(1, PlayerPrefs.GetInt("0Rating"));
 			// 500 over 100 times the area's target 60.
 			Assert.Equal(300f, PlayerPrefs.GetFloat("Price0"));
+			// 200 over 100 times its target 240.
+			Assert.Equal(480f, PlayerPrefs.GetFloat("Price1"));
 		}
 	}
 }

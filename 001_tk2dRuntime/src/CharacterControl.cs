@@ -88,11 +88,11 @@ if (Time.time - M_Tmr > 3f) {
 	}
 
 // While the eyes blink, the hold is 0.5 s; while idle, it is 0.5 plus DelayPlus plus a random
-// whole 4 to 6 (int Range excludes 7), rerolled every frame.
+// whole 4 to 6 (int Range excludes 7), rolled once on the first idle frame.
 if (E) {
 	Delay = 0.0f;
 }
-else{
+else if (Delay == 0.0f) {
 	Delay = DelayPlus + Random.Range(4,7);
 }
 

@@ -162,14 +162,14 @@ void openVegbox () {
 
 	// Lock stops the open branch below from running in the same press right after this close; it
 	// clears 0.3 s after release in Update.
-	if (VegBox.clipId == VegBox.GetSpriteIdByName("vegetableOpen") && Lock == false) {
+	if (VegBox.clipId == VegBox.GetClipIdByName("vegetableOpen") && Lock == false) {
 		LockTmr = Time.time;
 		VegBoxIcon.SetActiveRecursively(false);
 		VegBox.Play("vegetableClose");
 		Lock = true;
 	}
 
-	if (VegBox.clipId != VegBox.GetSpriteIdByName("vegetableOpen") && Lock == false) {
+	if (VegBox.clipId != VegBox.GetClipIdByName("vegetableOpen") && Lock == false) {
 		Lock = true;
 		VegBoxIcon.SetActiveRecursively(true);
 		VegBox.Play("vegetableOpen");
@@ -216,7 +216,7 @@ void openSeasonBox () {
 			MeatBox.Play("vegDryClose");
 		}
 		
-		if (VegBox.clipId == VegBox.GetSpriteIdByName("vegetableOpen")) {
+		if (VegBox.clipId == VegBox.GetClipIdByName("vegetableOpen")) {
 			VegBoxIcon.SetActiveRecursively(false);
 			VegBox.Play("vegetableClose");
 		}
@@ -251,7 +251,7 @@ void openToolBox () {
 			MeatBox.Play("vegDryClose");
 		}
 		
-		if (VegBox.clipId == VegBox.GetSpriteIdByName("vegetableOpen")) {
+		if (VegBox.clipId == VegBox.GetClipIdByName("vegetableOpen")) {
 			VegBoxIcon.SetActiveRecursively(false);
 			VegBox.Play("vegetableClose");
 		}
@@ -282,7 +282,7 @@ void openMeatBox () {
 		MeatBoxIcon.SetActiveRecursively(true);
 		MeatBox.Play("vegDryOpen");
 
-		if (VegBox.clipId == VegBox.GetSpriteIdByName("vegetableOpen")) {
+		if (VegBox.clipId == VegBox.GetClipIdByName("vegetableOpen")) {
 			VegBoxIcon.SetActiveRecursively(false);
 			VegBox.Play("vegetableClose");
 		}

@@ -147,8 +147,8 @@ public static void SetActiveRecursively( GameObject rootObject, bool  active) {
 
 void Start () {
 
-	// A missing or zero key reads as 0, so a new save starts with 5 gems and a total score of 300.
-	if (PlayerPrefs.GetInt(SaveName + "Gems")  < 1) {
+	// A save with no key yet starts with 5 gems and a total score of 300; a balance spent to 0 stays 0.
+	if (!PlayerPrefs.HasKey(SaveName + "Gems")) {
 		Gems = 5;
 	}
 
@@ -156,7 +156,7 @@ void Start () {
 		Gems = PlayerPrefs.GetInt(SaveName + "Gems");
 	}
 
-	if (PlayerPrefs.GetInt(SaveName + "TotalScore")  < 1) {
+	if (!PlayerPrefs.HasKey(SaveName + "TotalScore")) {
 		TotalScore = 300;
 	}
 	

@@ -296,6 +296,7 @@ public partial class ItemAdd : MonoBehaviour {
 
 			// Once a commit is pending, SaveNow is cleared so the save block below runs exactly
 			// once for this release.
+			bool commit = Ready;
 			if (Ready){
 				SaveNow = false;
 			}
@@ -320,9 +321,9 @@ public partial class ItemAdd : MonoBehaviour {
 				CoreSystem.LP [CoreSystem.Country] =CoreSystem.LP [ CoreSystem.Country] +PlayerPrefs.GetInt(CoreSystem.SaveName+Pic.spriteId.ToString() +"_LP");
 				CoreSystem.RC [CoreSystem.Country] =CoreSystem.RC [ CoreSystem.Country] +PlayerPrefs.GetInt(CoreSystem.SaveName+Pic.spriteId.ToString() +"_RC");
 
-					// bufferPower is written under the slot's "Power" key by the Act block.
-					// Branches that do not assign it leave the value from the previous commit in
-					// place.
+					// bufferPower is written under the slot's "Power" key once the commit is done,
+					// below. Branches that do not assign it leave the value from the previous
+					// commit in place.
 					bufferPower=4;
 
 					Ready = false;	
@@ -1022,6 +1023,9 @@ public partial class ItemAdd : MonoBehaviour {
 
 
 
+
+				// A commit done on this release saves the placed item's bufferPower for the slot.
+				if (commit && !Ready) PlayerPrefs.SetInt (CoreSystem.SaveName+CoreSystem.Country+gameObject.name+"Power", bufferPower);
 
 				// Saves once per release while the slot is placed and its type is active. SaveNow
 				// stays true until the next commit clears it, so this does not rewrite PlayerPrefs
@@ -1983,8 +1987,11 @@ public partial class ItemAdd : MonoBehaviour {
 					
 					}
 					if(Pic.spriteId == Pic.GetSpriteIdByName("Aqurium")){
+						CoreSystem.RP [CoreSystem.Country] = CoreSystem.RP [CoreSystem.Country] - PlayerPrefs.GetInt(CoreSystem.SaveName+Pic.spriteId.ToString()+"_RP");
+						CoreSystem.LP [CoreSystem.Country] = CoreSystem.LP [CoreSystem.Country] - PlayerPrefs.GetInt(CoreSystem.SaveName+Pic.spriteId.ToString()+"_LP");
+						CoreSystem.RC [CoreSystem.Country] = CoreSystem.RC [CoreSystem.Country] - PlayerPrefs.GetInt(CoreSystem.SaveName+Pic.spriteId.ToString()+"_RC");
 						Aquareum1Num = Aquareum1Num+1;
-					
+						PlayerPrefs.SetInt (CoreSystem.SaveName+CoreSystem.Country+"Aquareum1Num", Aquareum1Num);
 					
 					}
 					if(Pic.spriteId == Pic.GetSpriteIdByName("wallArtPicture")){

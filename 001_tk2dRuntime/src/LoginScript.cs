@@ -143,8 +143,8 @@ public class LoginScript : MonoBehaviour
 
 
 		CoreSystem.Country = PlayerPrefs.GetInt(CoreSystem.SaveName + "Country");
-		// A stored value below 1, including a missing key read as 0, falls back to 5 gems.
-		if (PlayerPrefs.GetInt(CoreSystem.SaveName + "Gems") < 1)
+		// A missing key falls back to 5 gems; a balance spent to 0 stays 0.
+		if (!PlayerPrefs.HasKey(CoreSystem.SaveName + "Gems"))
 		{
 			CoreSystem.Gems = 5;
 		}
@@ -152,8 +152,8 @@ public class LoginScript : MonoBehaviour
 		{
 			CoreSystem.Gems = PlayerPrefs.GetInt(CoreSystem.SaveName + "Gems");
 		}
-		// Likewise, a total score below 1 starts at 300.
-		if (PlayerPrefs.GetInt(CoreSystem.SaveName + "TotalScore") < 1)
+		// Likewise, a missing total score starts at 300.
+		if (!PlayerPrefs.HasKey(CoreSystem.SaveName + "TotalScore"))
 		{
 			CoreSystem.TotalScore =	300;
 		}
@@ -210,6 +210,8 @@ public class LoginScript : MonoBehaviour
 			if (GUI.Button(new Rect(80*XRatio,255*YRatio,50*XRatio,30*YRatio),"Open"))
 			{
 				OverWrite = false;
+				// As on Cancel, a choice made earlier (the name dialog's) does not carry over.
+				NextMap = "mainSummary";
 				CoreSystem.TotalScore = PlayerPrefs.GetInt(CoreSystem.SaveName+"TotalScore");
 
 				// A save with no score and no "sum" string counts as new. It goes to the first
@@ -258,7 +260,7 @@ public class LoginScript : MonoBehaviour
 					PlayerPrefs.DeleteKey ( CoreSystem.SaveName+i+"sumTime");
 					PlayerPrefs.DeleteKey ( CoreSystem.SaveName+i+"MaxArea");
 					PlayerPrefs.DeleteKey (CoreSystem.SaveName+i+"FoodLevelUpBool");
-					PlayerPrefs.GetInt(CoreSystem.SaveName+i+"Broom");
+					PlayerPrefs.DeleteKey(CoreSystem.SaveName+i+"Broom");
 
 				}
 
@@ -398,6 +400,11 @@ public class LoginScript : MonoBehaviour
 
 		if (OpenLogin)
 		{
+			for (i = 0; i < 3 ; i++)
+			{
+				// Disabled while the name dialog is open, so the name goes to the slot tapped.
+				Button[i].GetComponent<tk2dButton>().enabled = false;
+			}
 			GUI.Box(new Rect (70*XRatio,190*YRatio,210*XRatio,100*YRatio),"Input Name");
 			GUI.Label(new Rect (80*XRatio,220*YRatio,150*XRatio,120*YRatio),"Name");
 			username = GUI.TextField(new Rect (120*XRatio,220*YRatio,120*XRatio,35*YRatio),username);
@@ -409,7 +416,8 @@ public class LoginScript : MonoBehaviour
 
 			if (GUI.Button(new Rect((130)*XRatio,255*YRatio,100*XRatio,30*YRatio),"OK"))
 			{
-				// A newly named save goes to the help scene first.
+				// Open sets the scene again when a save is opened: a new save goes to the first
+				// help scene.
 				NextMap = "mainHelp";
 				OpenLogin = false;
 				// An empty name closes the dialog without creating a save, so the slot stays free.
@@ -417,9 +425,9 @@ public class LoginScript : MonoBehaviour
 				{
 					CoreSystem.SaveName = username;
 
-					// This prefix is the name plus the zero-based slot index, e.g. "Bob" + 0 =
-					// "Bob0".
-					CoreSystem.SaveName = username + buffer;
+					// This prefix is the name plus the slot digit, as a slot tap builds it, e.g.
+					// "Bob" + "1" = "Bob1".
+					CoreSystem.SaveName = username + bufferNum;
 
 					LoginName[buffer].text = "DATA" + (buffer+1) + ": "+ username;
 					LoginName[buffer].Commit();

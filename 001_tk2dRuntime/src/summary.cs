@@ -56,8 +56,8 @@ public class summary : MonoBehaviour {
 	void Start () {
 		VisitCounts[CoreSystem.Country-1]=(PlayerPrefs.GetFloat(CoreSystem.SaveName+CoreSystem.Country+"n"));
 		
-		// A stored gem count below 1, which includes a key never saved, restarts at 5.
-		if (PlayerPrefs.GetInt(CoreSystem.SaveName+"Gems")<1){CoreSystem.Gems=5;}
+		// A gem count never saved starts at 5; gems spent to 0 stay 0.
+		if (!PlayerPrefs.HasKey(CoreSystem.SaveName+"Gems")){CoreSystem.Gems=5;}
 		else {CoreSystem.Gems=(PlayerPrefs.GetInt(CoreSystem.SaveName+"Gems"));}
 		
 		CoreSystem.MaxArea=(PlayerPrefs.GetInt(CoreSystem.SaveName+"MaxArea"));
@@ -137,8 +137,10 @@ public class summary : MonoBehaviour {
 		{
 			float a;
 			// The visit counts cancel, leaving money per unit of time times the target. For
-			// example, 500 over 100 with target 540 gives 2700. A zero time or count gives NaN or
-			// infinity before the cast.
+			// example, 500 over 100 with target 540 gives 2700. Each area's count is read here, as
+			// Start reads the current one; an area never played has a zero time and count, which
+			// give NaN before the cast.
+			VisitCounts[LoopIndex]=PlayerPrefs.GetFloat(CoreSystem.SaveName+(LoopIndex+1).ToString()+"n");
 			a=((sumMoney[LoopIndex]/VisitCounts[LoopIndex])/(sumTime[LoopIndex]/VisitCounts[LoopIndex]))*AreaTargets[LoopIndex];
 			Price[LoopIndex+1]=(int)a;
 
@@ -232,14 +234,15 @@ public class summary : MonoBehaviour {
 			
 			}
 			// The bonus counts down alongside Money. Pass or Fail appears once the bonus is spent,
-			// which can happen before Money finishes.
+			// which can happen before Money finishes; Pass then takes Fail's place when the score
+			// reaches the aim.
 			if (bufferBonus>0){
 				CoreSystem.BonusScore=CoreSystem.BonusScore+1;
 				bufferBonus=bufferBonus-1;
 			}
 			else{
 				Box.renderer.enabled=true;
-				if (CoreSystem.YourScore[CoreSystem.Country]>=CoreSystem.AimScore){Pass.renderer.enabled=true;}
+				if (CoreSystem.YourScore[CoreSystem.Country]>=CoreSystem.AimScore){Pass.renderer.enabled=true;Fail.renderer.enabled=false;}
 				else {Fail.renderer.enabled=true;}
 			}
 			LastScoreTickTime=Time.time;

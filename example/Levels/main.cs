@@ -24,8 +24,9 @@ namespace Example
 		public static readonly tk2dSpriteCollectionData Kitchen = Levels.Collection(KitchenNames());
 		/// <summary>Dishes 0 to 13, rooms (AreaID) 14 to 25, the outside (BG_EX) 26 to 28.</summary>
 		static readonly tk2dSpriteCollectionData Room = Levels.Collection(Names("food", 0, Foods, "room", 1, Countries, "street", 1, 3));
-		/// <summary>Each clip shows the sprite of its name, so the vegetable box's "vegetableOpen" clip id is its sprite id, the meat box opens as clip 4 and the dry boxes as clip 2.</summary>
-		static readonly tk2dSpriteCollectionData Box = Levels.Collection("vegetableClose", "dryClose", "dryOpen", "vegDryClose", "vegDryOpen", "vegetableOpen");
+		static readonly tk2dSpriteCollectionData Box = Levels.Collection("vegetableClose", "vegetableOpen", "dryClose", "dryOpen", "vegDryClose", "vegDryOpen");
+		/// <summary>The boxes' clips, each showing the sprite of its name: the meat box opens as clip 4 and the dry boxes as clip 2.</summary>
+		static readonly string[] BoxClips = { "vegetableClose", "dryClose", "dryOpen", "vegDryClose", "vegDryOpen", "vegetableOpen" };
 		static readonly tk2dSpriteCollectionData Door = Levels.Collection(Names("door", 1, Countries, "doorShut", 1, Countries));
 		static readonly tk2dSpriteCollectionData People = Levels.Collection("customer", "customerOrder", "customerEat", "waiter", "waiterServe",
 			"chef", "chefCook", "chefCook2", "pan", "panFry", "panFry2", "chefPanel", "serverPanel", "eye", "eyeShut", "mouth", "mouthOpen");
@@ -167,8 +168,9 @@ namespace Example
 				tk2dButton button = Levels.Button(boxes[b * 3], ControlObj, boxes[b * 3 + 1], null, 40 + b * 70, 30);
 				tk2dAnimatedSprite a = sprites[b] = button.gameObject.AddComponent<tk2dAnimatedSprite>();
 				a.collection = Box;
-				a.anim = new tk2dSpriteAnimation(Array.ConvertAll(Box.spriteNames, n => Clip(n, Box, n)));
-				a.clipId = a.spriteId = Box.GetSpriteIdByName(boxes[b * 3 + 2]);
+				a.anim = new tk2dSpriteAnimation(Array.ConvertAll(BoxClips, n => Clip(n, Box, n)));
+				a.clipId = a.GetClipIdByName(boxes[b * 3 + 2]);
+				a.spriteId = Box.GetSpriteIdByName(boxes[b * 3 + 2]);
 				BoxIcons[b] = Levels.Obj(boxes[b * 3] + "Icon", null, 0, 90);
 				for (int k = firstIngredient[b]; k < firstIngredient[b + 1]; k++)
 					Pickable("ing" + k, BoxIcons[b].transform, 20 + (k - firstIngredient[b]) * 26);
