@@ -367,139 +367,139 @@ for (i=0;i<IngradientName_.Length;i++) {
 }
 
 
-	// Recipe table: FoodMax[v] is the number of ingredient ids in FoodData[v, 0..FoodMax-1].
-	int v1 = 0;
+	// Recipe table: FoodMax[food] is the number of ingredient ids in FoodData[food, 0..FoodMax-1].
+	int food = 0;
 
-FoodMax[v1] = 4;
+FoodMax[food] = 4;
 
-FoodData[v1,0] = 29;
-FoodData[v1,1] = 33;
-FoodData[v1,2] = 1;
-FoodData[v1,3] = 30;
+FoodData[food,0] = 29;
+FoodData[food,1] = 33;
+FoodData[food,2] = 1;
+FoodData[food,3] = 30;
 
-v1 = 1;
-FoodMax[v1] = 5;
+food = 1;
+FoodMax[food] = 5;
 
-FoodData[v1,0] = 29;
-FoodData[v1,1] = 34;
-FoodData[v1,2] = 35;
-FoodData[v1,3] = 36;
-FoodData[v1,4] = 30;
+FoodData[food,0] = 29;
+FoodData[food,1] = 34;
+FoodData[food,2] = 35;
+FoodData[food,3] = 36;
+FoodData[food,4] = 30;
 
-v1 = 2;
-FoodMax[v1] = 5;
+food = 2;
+FoodMax[food] = 5;
 
-FoodData[v1,0] = 29;
-FoodData[v1,1] = 13;
-FoodData[v1,2] = 1;
-FoodData[v1,3] = 30;
-FoodData[v1,4] = 31;
+FoodData[food,0] = 29;
+FoodData[food,1] = 13;
+FoodData[food,2] = 1;
+FoodData[food,3] = 30;
+FoodData[food,4] = 31;
 
-v1 = 3;
-FoodMax[v1] = 5;
+food = 3;
+FoodMax[food] = 5;
 
-FoodData[v1,0] = 29;
-FoodData[v1,1] = 13;
-FoodData[v1,2] = 3;
-FoodData[v1,3] = 30;
-FoodData[v1,4] = 31;
+FoodData[food,0] = 29;
+FoodData[food,1] = 13;
+FoodData[food,2] = 3;
+FoodData[food,3] = 30;
+FoodData[food,4] = 31;
 
-v1 = 4;
-FoodMax[v1] = 6;
+food = 4;
+FoodMax[food] = 6;
 
-FoodData[v1,0] = 29;
-FoodData[v1,1] = 40;
-FoodData[v1,2] = 41;
-FoodData[v1,3] = 38;
-FoodData[v1,4] = 21;
-FoodData[v1,5] = 30;
+FoodData[food,0] = 29;
+FoodData[food,1] = 40;
+FoodData[food,2] = 41;
+FoodData[food,3] = 38;
+FoodData[food,4] = 21;
+FoodData[food,5] = 30;
 
-v1 = 5;
-FoodMax[v1] = 7;
+food = 5;
+FoodMax[food] = 7;
 
-FoodData[v1,0] = 28;
-FoodData[v1,1] = 2;
-FoodData[v1,2] = 21;
-FoodData[v1,3] = 22;
-FoodData[v1,4] = 26;
-FoodData[v1,5] = 37;
-FoodData[v1,6] = 30;
+FoodData[food,0] = 28;
+FoodData[food,1] = 2;
+FoodData[food,2] = 21;
+FoodData[food,3] = 22;
+FoodData[food,4] = 26;
+FoodData[food,5] = 37;
+FoodData[food,6] = 30;
 
-v1 = 6;
-FoodMax[v1] = 7;
+food = 6;
+FoodMax[food] = 7;
 
-FoodData[v1,0] = 28;
-FoodData[v1,1] = 17;
-FoodData[v1,2] = 2;
-FoodData[v1,3] = 7;
-FoodData[v1,4] = 11;
-FoodData[v1,5] = 21;
-FoodData[v1,6] = 32;
+FoodData[food,0] = 28;
+FoodData[food,1] = 17;
+FoodData[food,2] = 2;
+FoodData[food,3] = 7;
+FoodData[food,4] = 11;
+FoodData[food,5] = 21;
+FoodData[food,6] = 32;
 
-v1 = 7;
-FoodMax[v1] = 8;
+food = 7;
+FoodMax[food] = 8;
 
-FoodData[v1,0] = 28;
-FoodData[v1,1] = 16;
-FoodData[v1,2] = 7;
-FoodData[v1,3] = 4;
-FoodData[v1,4] = 14;
-FoodData[v1,5] = 19;
-FoodData[v1,6] = 21;
-FoodData[v1,7] = 32;
+FoodData[food,0] = 28;
+FoodData[food,1] = 16;
+FoodData[food,2] = 7;
+FoodData[food,3] = 4;
+FoodData[food,4] = 14;
+FoodData[food,5] = 19;
+FoodData[food,6] = 21;
+FoodData[food,7] = 32;
 
-v1 = 8;
-FoodMax[v1] = 8;
+food = 8;
+FoodMax[food] = 8;
 
-FoodData[v1,0] = 29;
-FoodData[v1,1] = 13;
-FoodData[v1,2] = 1;
-FoodData[v1,3] = 21;
-FoodData[v1,4] = 12;
-FoodData[v1,5] = 10;
-FoodData[v1,6] = 30;
-FoodData[v1,7] = 31;
+FoodData[food,0] = 29;
+FoodData[food,1] = 13;
+FoodData[food,2] = 1;
+FoodData[food,3] = 21;
+FoodData[food,4] = 12;
+FoodData[food,5] = 10;
+FoodData[food,6] = 30;
+FoodData[food,7] = 31;
 
-v1 = 9;
-FoodMax[v1] = 8;
+food = 9;
+FoodMax[food] = 8;
 
-FoodData[v1,0] = 28;
-FoodData[v1,1] = 17;
-FoodData[v1,2] = 16;
-FoodData[v1,3] = 4;
-FoodData[v1,4] = 5;
-FoodData[v1,5] = 8;
-FoodData[v1,6] = 14;
-FoodData[v1,7] = 32;
+FoodData[food,0] = 28;
+FoodData[food,1] = 17;
+FoodData[food,2] = 16;
+FoodData[food,3] = 4;
+FoodData[food,4] = 5;
+FoodData[food,5] = 8;
+FoodData[food,6] = 14;
+FoodData[food,7] = 32;
 
-v1 = 10;
-FoodMax[v1] = 8;
+food = 10;
+FoodMax[food] = 8;
 
-FoodData[v1,0] = 29;
-FoodData[v1,1] = 0;
-FoodData[v1,2] = 15;
-FoodData[v1,3] = 3;
-FoodData[v1,4] = 24;
-FoodData[v1,5] = 38;
-FoodData[v1,6] = 39;
-FoodData[v1,7] = 30;
+FoodData[food,0] = 29;
+FoodData[food,1] = 0;
+FoodData[food,2] = 15;
+FoodData[food,3] = 3;
+FoodData[food,4] = 24;
+FoodData[food,5] = 38;
+FoodData[food,6] = 39;
+FoodData[food,7] = 30;
 
-v1 = 11;
-FoodMax[v1] = 13;
+food = 11;
+FoodMax[food] = 13;
 
-FoodData[v1,0] = 29;
-FoodData[v1,1] = 1;
-FoodData[v1,2] = 25;
-FoodData[v1,3] = 26;
-FoodData[v1,4] = 29;
-FoodData[v1,5] = 24;
-FoodData[v1,6] = 30;
-FoodData[v1,7] = 31;
-FoodData[v1,8] = 38;
-FoodData[v1,9] = 36;
-FoodData[v1,10] = 14;
-FoodData[v1,11] = 7;
-FoodData[v1,12] = 30;
+FoodData[food,0] = 29;
+FoodData[food,1] = 1;
+FoodData[food,2] = 25;
+FoodData[food,3] = 26;
+FoodData[food,4] = 29;
+FoodData[food,5] = 24;
+FoodData[food,6] = 30;
+FoodData[food,7] = 31;
+FoodData[food,8] = 38;
+FoodData[food,9] = 36;
+FoodData[food,10] = 14;
+FoodData[food,11] = 7;
+FoodData[food,12] = 30;
 
 
 	if (ItemGroup[Country - 1] != null) {

@@ -17,12 +17,12 @@ public class FoodCreation : MonoBehaviour
 	// The interval scales with deltaTime, so slower frames wait longer between spawns.
 	if(Time.time - Tmr > 2.5f * Time.deltaTime * 100)
 		{
-			FoodMove FG;
+			FoodMove food;
 			// Random.Range excludes 5, so Food needs at least five entries; indices 0 to 4 are
 			// used.
-			FG = Instantiate(Food[UnityEngine.Random.Range(0,5)],transform.position,Quaternion.identity) as FoodMove;
+			food = Instantiate(Food[UnityEngine.Random.Range(0,5)],transform.position,Quaternion.identity) as FoodMove;
 			
-			FG.RightPO = RightPO;
+			food.RightPO = RightPO;
 			
 			Tmr = Time.time;
 			

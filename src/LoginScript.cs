@@ -162,7 +162,8 @@ public class LoginScript : MonoBehaviour
 			CoreSystem.TotalScore =	PlayerPrefs.GetInt(CoreSystem.SaveName + "TotalScore");
 		}
 
-		// Country is used as an index into summary.n, so it must be within that array's bounds.
+		// Country is used as an index into summary.VisitCounts, so it must be within that array's
+		// bounds.
 		summary.VisitCounts[CoreSystem.Country] = PlayerPrefs.GetInt(CoreSystem.SaveName+CoreSystem.Country+"n");
 	}
 

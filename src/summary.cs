@@ -122,10 +122,10 @@ public class summary : MonoBehaviour {
 				// Only SVLv is cast after scaling. For example, SVLv 3 and Lv 4 give 35 before LP,
 				// RC, RP and Happy are added. Above 1 gives rating 1, above 100 gives 2 and above
 				// 200 gives 3. A total of 1 or less leaves the rating unchanged.
-				int a=(int)(CoreSystem.SVLv[LoopIndex+1]*5)+(CoreSystem.Lv[LoopIndex+1]*5)+CoreSystem.LP[LoopIndex+1]+CoreSystem.RC[LoopIndex+1]+(CoreSystem.RP[LoopIndex+1]+CoreSystem.Happy[LoopIndex+1]);
-				if (a>1){CoreSystem.RatingPoint[LoopIndex]=1;}
-				if (a>100){CoreSystem.RatingPoint[LoopIndex]=2;}
-				if (a>200){CoreSystem.RatingPoint[LoopIndex]=3;}
+				int points=(int)(CoreSystem.SVLv[LoopIndex+1]*5)+(CoreSystem.Lv[LoopIndex+1]*5)+CoreSystem.LP[LoopIndex+1]+CoreSystem.RC[LoopIndex+1]+(CoreSystem.RP[LoopIndex+1]+CoreSystem.Happy[LoopIndex+1]);
+				if (points>1){CoreSystem.RatingPoint[LoopIndex]=1;}
+				if (points>100){CoreSystem.RatingPoint[LoopIndex]=2;}
+				if (points>200){CoreSystem.RatingPoint[LoopIndex]=3;}
 				PlayerPrefs.SetInt(CoreSystem.SaveName+LoopIndex.ToString()+"Rating",CoreSystem.RatingPoint[LoopIndex]);
 			// Equals Area1Time*n*n*Difficulty*Difficulty for area n. For example, Area1Time 60,
 			// area 3 and Difficulty 1 give 540.
@@ -135,14 +135,14 @@ public class summary : MonoBehaviour {
 		// up in Price.
 		for (LoopIndex=0;LoopIndex<MaxArea-1;LoopIndex=LoopIndex+1)
 		{
-			float a;
+			float price;
 			// The visit counts cancel, leaving money per unit of time times the target. For
 			// example, 500 over 100 with target 540 gives 2700. Each area's count is read here, as
 			// Start reads the current one; an area never played has a zero time and count, which
 			// give NaN before the cast.
 			VisitCounts[LoopIndex]=PlayerPrefs.GetFloat(CoreSystem.SaveName+(LoopIndex+1).ToString()+"n");
-			a=((sumMoney[LoopIndex]/VisitCounts[LoopIndex])/(sumTime[LoopIndex]/VisitCounts[LoopIndex]))*AreaTargets[LoopIndex];
-			Price[LoopIndex+1]=(int)a;
+			price=((sumMoney[LoopIndex]/VisitCounts[LoopIndex])/(sumTime[LoopIndex]/VisitCounts[LoopIndex]))*AreaTargets[LoopIndex];
+			Price[LoopIndex+1]=(int)price;
 
 			PlayerPrefs.SetFloat(CoreSystem.SaveName+"Price"+LoopIndex.ToString(),Price[LoopIndex+1]);
 		}
