@@ -173,15 +173,12 @@ void Start () {
 
 	
 	// Saved booleans are stored as ints, with any value above zero read as true.
-	int FoodLevelUp_ = (PlayerPrefs.GetInt(SaveName + Country + "FoodLevelUpBool"));
-	if (FoodLevelUp_ > 0) {
+	if (PlayerPrefs.GetInt(SaveName + Country + "FoodLevelUpBool") > 0) {
 		TargetScript.FoodLevelUpBool = true;
 	}
 	else{
 		TargetScript.FoodLevelUpBool = false;
 	}
-
-	int Broom_ = (PlayerPrefs.GetInt(SaveName + Country + "Broom"));
 
 	DAY = PlayerPrefs.GetInt(SaveName + "DAY");
 
@@ -190,7 +187,7 @@ if (DAY < 0) {
 	DAY = 0;
 }
 
-	if (Broom_ > 0) {
+	if (PlayerPrefs.GetInt(SaveName + Country + "Broom") > 0) {
 		Broom = true;
 	}
 	else{

@@ -243,7 +243,7 @@ public class LoginScript : MonoBehaviour
 				// tapped. Removing the "SaveN" key first therefore does not lose the prefix.
 				PlayerPrefs.DeleteKey("Save" + (buffer+1));
 
-				PlayerPrefs.DeleteKey (CoreSystem.SaveName.ToString() + "TotalScore");
+				PlayerPrefs.DeleteKey (CoreSystem.SaveName + "TotalScore");
 				PlayerPrefs.DeleteKey (CoreSystem.SaveName + "YourScore");
 				PlayerPrefs.DeleteKey (CoreSystem.SaveName + "Gems");
 
@@ -381,7 +381,7 @@ public class LoginScript : MonoBehaviour
 				}
 				
 				// After the wipe, TotalScore is written back as 300 under the same prefix.
-				PlayerPrefs.SetInt (CoreSystem.SaveName.ToString() + "TotalScore",300);
+				PlayerPrefs.SetInt (CoreSystem.SaveName + "TotalScore",300);
 
 				// Only this slot's label is reset, in place, without rerunning Start.
 				LoginName[buffer].text = "DATA" + (buffer+1) + ": NO DATA";

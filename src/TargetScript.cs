@@ -96,16 +96,16 @@ public class TargetScript : MonoBehaviour
         // state keeps pushing the timer forward.
         if (!Cook.renderer.enabled && SelectIcon.name == Set + "" && CustomerRequest.Q_set[Set] == -2)
         {
-            if (UnityEngine.Time.time - ResetTmr > 6f)
+            if (Time.time - ResetTmr > 6f)
             {
                 CustomerRequest.Q_set[Set] = -1;
             }
         }
         else
-            ResetTmr = UnityEngine.Time.time;
+            ResetTmr = Time.time;
 
         if (!NextCustomer)
-            NextTmr = UnityEngine.Time.time;
+            NextTmr = Time.time;
 
         // This table is active only while its own queue slot holds its own index.
         if (Set == CustomerRequest.Q_set[Set])
@@ -174,7 +174,7 @@ public class TargetScript : MonoBehaviour
                     {
                         // After 0.6 seconds at the table the second waiter turns back and the
                         // customer starts eating.
-                        if (ServeWait && UnityEngine.Time.time - ServeTmr > 0.6f)
+                        if (ServeWait && Time.time - ServeTmr > 0.6f)
                         {                            
                             // Walk speed grows with serve level: 4 + SVLv/45 per frame times
                             // ratio, so SVLv 45 gives 5 units.
@@ -206,7 +206,7 @@ public class TargetScript : MonoBehaviour
                             Serve2.Play("serve");
                             Dice2.renderer.enabled = false;
                             Dice3.renderer.enabled = true;
-                            ServeTmr = UnityEngine.Time.time;
+                            ServeTmr = Time.time;
                             BufferServe = true;
                             Instantiate(GOLDobj, Table.position, Quaternion.identity);
                             CoreSystem.SVEXP[CoreSystem.Country]++;
@@ -267,7 +267,7 @@ public class TargetScript : MonoBehaviour
                     // Checks run only when nothing is held and at least 3 seconds have passed
                     // since the last ingredient was dropped.
                     if (!Control.Sel)
-                        if (UnityEngine.Time.time - Tmr > 3f )
+                        if (Time.time - Tmr > 3f )
                         {
                             // All MaxFood ingredients are in, so the dish is done and the next
                             // table is opened.
@@ -432,7 +432,7 @@ public class TargetScript : MonoBehaviour
                                 // released.
                                 if (!Input.GetMouseButton(0) && Input.touchCount == 0)
                                 {
-                                    Tmr = UnityEngine.Time.time;
+                                    Tmr = Time.time;
 
                                     LockSelect = true;
 

@@ -26,16 +26,12 @@ public class gui_ : MonoBehaviour {
         // 128 becomes 256.
         X_Ratio = Screen.width / 320.0f;
         Y_Ratio = Screen.height / 480.0f;
-        float newSizeX = SizeX * X_Ratio;
-        
         Rect inset = guiTexture.pixelInset;
-        inset.width = newSizeX;
+        inset.width = SizeX * X_Ratio;
         guiTexture.pixelInset = inset;
         
-        float newSizeY = SizeY * Y_Ratio;
-        
         inset = guiTexture.pixelInset;
-        inset.height = newSizeY;
+        inset.height = SizeY * Y_Ratio;
         guiTexture.pixelInset = inset;
         
         // The position is stored after only the size is scaled, so bx and by keep the unscaled
@@ -53,28 +49,20 @@ public class gui_ : MonoBehaviour {
 		// by every instance.
 		X_Ratio = Screen.width / 320.0f;
         Y_Ratio = Screen.height / 480.0f;
-        float newSizeX = SizeX * X_Ratio;
-        
         Rect inset = guiTexture.pixelInset;
-        inset.width = newSizeX;
+        inset.width = SizeX * X_Ratio;
         guiTexture.pixelInset = inset;
         
-        float newSizeY = SizeY * Y_Ratio;
-        
         inset = guiTexture.pixelInset;
-        inset.height = newSizeY;
+        inset.height = SizeY * Y_Ratio;
         guiTexture.pixelInset = inset;
         
-        float newX = bx * X_Ratio;
-        
         inset = guiTexture.pixelInset;
-        inset.x = newX;
+        inset.x = bx * X_Ratio;
         guiTexture.pixelInset = inset;
         
-        float newY = by * Y_Ratio;
-        
         inset = guiTexture.pixelInset;
-        inset.y = newY;
+        inset.y = by * Y_Ratio;
         guiTexture.pixelInset = inset;
     }
 }
