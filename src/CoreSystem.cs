@@ -330,7 +330,7 @@ NextSVEXP[Country] = SVLv[Country] * 5;
 
 // Requires at least 12 DoorLevel_ entries; all are hidden and the current country's one is shown
 // later.
-for (i=0;i<12;i++) {
+for (i=0;i<DoorLevel.Length;i++) {
 DoorLevel[i] = DoorLevel_[i];
 DoorLevel[i].renderer.enabled = false;
 }

@@ -42,7 +42,7 @@ public class LoginScript : MonoBehaviour
 		XRatio = Screen.width/320f;
 		YRatio = Screen.height/480f;
 
-		for (i = 0; i < 3; i ++)
+		for (i = 0; i < SaveName.Length; i ++)
 		{
 			if (PlayerPrefs.GetString("Save" + (i+1)) != string.Empty)
 			{

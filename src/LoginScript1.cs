@@ -18,7 +18,7 @@ public class LoginScript1 : MonoBehaviour {
 	{
 		int i = 0;
 
-		for (i = 0; i < 3; i ++)
+		for (i = 0; i < SaveName.Length; i ++)
 		{
 			if (PlayerPrefs.GetString("Save" + (i+1)) != string.Empty)
 			{
